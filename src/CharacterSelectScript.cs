@@ -36,7 +36,7 @@ public class CharacterSelectScript : MonoBehaviour {
 				// into the menu.
 				Destroy (GameObject.Find("in_game_sound"));
 				GameObject.Find("BtnPress").audio.Play ();
-				Application.LoadLevel(1);
+				Application.LoadLevel(0);
 			}
 		}
 	}  

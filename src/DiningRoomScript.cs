@@ -32,6 +32,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	private float alpha_foot;
 	private bool iswall;
 	private bool iswater;
+	private bool isbin;
 	private void Start() {
 		// Thirteen matches the thirteen tap handlers below (four chairs, two lamps, two cups,
 		// three frames, two chandeliers), each of which subtracts one. When it reaches zero, the
@@ -297,11 +298,12 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		// All ten pieces of litter are in the bin: the score panel drops to y -0.81, the bin
 		// slides off to x -6.08, the litter sprites are made transparent, and the broom moves into
 		// the tool slot.
-		if((((((((((this.isbin1 && this.isbin2) && this.isbin3) && this.isbin4) && this.isbin5) && this.isbin6) && this.isbin7) && this.isbin8) && this.isbin9) && this.isbin10)) {
+		if((((((((((this.isbin1 && this.isbin2) && this.isbin3) && this.isbin4) && this.isbin5) && this.isbin6) && this.isbin7) && this.isbin8) && this.isbin9) && this.isbin10) && this.isbin == false) {
 			UnityEngine.GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
 			iTween.MoveTo(UnityEngine.GameObject.Find("score"), iTween.Hash(new object[]{"y", -0.81, "speed", 5f}));
-			// Clearing isbin1 breaks the all-ten condition, so the hand-off runs only once.
-			this.isbin1 = false;
+			// This latch makes the hand-off run only once, also while the last piece still falls
+			// through the bin's zone.
+			this.isbin = true;
 			iTween.MoveTo(UnityEngine.GameObject.Find("bin_outer"), iTween.Hash(new object[]{"x", -6.08, "speed", 5f}));
 			UnityEngine.GameObject.Find("bin1").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
 			UnityEngine.GameObject.Find("bin2").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);

@@ -83,6 +83,7 @@ public class KitchenScript : MonoBehaviour {
 	/// </summary>
 	bool iswall;
 	bool iswater;
+	bool isbin;
 
 
 
@@ -1079,7 +1080,7 @@ public class KitchenScript : MonoBehaviour {
 			
 				
 				
-				if(isbin1&&isbin2&&isbin3&&isbin4&&isbin5&&isbin6&&isbin7&&isbin8&&isbin9&&isbin10&&isbin11&&isbin12&&isbin13&&isbin14&&isbin15&&isbin16)
+				if(isbin1&&isbin2&&isbin3&&isbin4&&isbin5&&isbin6&&isbin7&&isbin8&&isbin9&&isbin10&&isbin11&&isbin12&&isbin13&&isbin14&&isbin15&&isbin16&&!isbin)
 				{
 					GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color=new Color (1f,1f,1f,1f);
 					
@@ -1088,9 +1089,9 @@ public class KitchenScript : MonoBehaviour {
 					iTween.MoveTo(GameObject.Find("score"), iTween.Hash("y", -0.810, "speed", 5f));
 			
 					
-					// Clearing one flag is enough to stop this block from firing again on later
-					// frames.
-					isbin1=false;
+					// This latch stops this block from firing again on later frames, also while the
+					// last piece still falls through the bin's zone.
+					isbin=true;
 					
      			sparkles();
 		

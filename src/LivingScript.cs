@@ -84,6 +84,7 @@ public class LivingScript : MonoBehaviour {
 	/// </summary>
 	bool iswall;
 	bool iswater;
+	bool isbin;
 	// Use this for initialization
 	void Start () {
 		// 12 matches the number of tap handlers in this class; 16 matches bin1..bin16.
@@ -849,12 +850,12 @@ public class LivingScript : MonoBehaviour {
 		
 		// Bin stage done: all 16 items are binned. This shows the broom hint, brings in the score
 		// panel, and moves the bin out to x -6.08.
-		if (isbin1 == true && isbin2 == true && isbin3 == true && isbin4 == true && isbin5 == true && isbin6 == true && isbin7 == true && isbin8 == true && isbin9 == true && isbin10 == true && isbin11 == true && isbin12 == true && isbin13 == true && isbin14 == true && isbin15 == true && isbin16 == true) {
+		if (isbin1 == true && isbin2 == true && isbin3 == true && isbin4 == true && isbin5 == true && isbin6 == true && isbin7 == true && isbin8 == true && isbin9 == true && isbin10 == true && isbin11 == true && isbin12 == true && isbin13 == true && isbin14 == true && isbin15 == true && isbin16 == true && isbin == false) {
 			((GameObject.Find ("indicator_broom").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1f);
 			iTween.MoveTo (GameObject.Find ("score"), iTween.Hash ("y", -0.81, "speed", 5f));
-			// Clearing isbin1 makes this all-true test fail from the next frame, so the block runs
-			// only once.
-			isbin1 = false;
+			// Latches so the block runs only once, also while the last piece still falls through
+			// the bin's zone.
+			isbin = true;
 			iTween.MoveTo (GameObject.Find ("bin_outer"), iTween.Hash ("x", -6.08, "speed", 5f));
 			((GameObject.Find ("bin1").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
 			((GameObject.Find ("bin2").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);

@@ -41,6 +41,7 @@ private float alpha_wall2;
 private float alpha_foot;
 private bool iswall;
 private bool iswater;
+private bool isbin;
 
 
 	/// <summary>
@@ -668,14 +669,14 @@ private bool iswater;
 
 
 		
-		// Bin stage finished when all 13 items are in. Clearing isbin1 right after makes the
-		// condition false, so this block runs only once.
+		// Bin stage finished when all 13 items are in. The isbin latch makes this block run only
+		// once, also while the last piece still falls through the bin's zone.
 		if((isbin1==true)&&(isbin2==true)&&(isbin3==true)&&(isbin4==true)&&(isbin5==true)&&(isbin6==true)&&(isbin7==true)&&(isbin8==true)&&(isbin9==true)
-		   &&(isbin10==true)&&(isbin11==true)&&(isbin12==true)&&(isbin13==true))
+		   &&(isbin10==true)&&(isbin11==true)&&(isbin12==true)&&(isbin13==true)&&(isbin==false))
 		{
 			GameObject.Find ("indicator_broom").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 			iTween.MoveTo(GameObject.Find("score"), iTween.Hash("y" ,-0.81,"speed",5));
-			isbin1=false;
+			isbin=true;
 			iTween.MoveTo(GameObject.Find("bin_outer"), iTween.Hash("x" ,-6.08,"speed",5));
 			// Binned items are hidden with alpha 0 instead of being destroyed. Every
 			// GameObject.Find on them in Update still depends on the objects existing.

@@ -26,6 +26,7 @@ public class SplashScene : MonoBehaviour {
 
 		if(!(PlayerPrefsX.GetBool("isFirstTime",false))){
 						PlayerPrefs.SetInt("fb_dialog", 3);
+						PlayerPrefsX.SetBool("isFirstTime", true);
 				}
 
 		// Boat sailing start

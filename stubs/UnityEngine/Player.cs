@@ -19,6 +19,7 @@ namespace UnityEngine
 		static List<Action> later = new List<Action>();
 		static int pendingLevel = -1;
 		static GameObject pressed;
+		static bool moved;
 		internal static bool mouseDown, mouseUp, escape;
 		internal static Vector3 mouse;
 
@@ -77,7 +78,7 @@ namespace UnityEngine
 			{
 				string message = mouseDown ? "OnMouseDown" : mouseUp ? "OnMouseUp" : "OnMouseDrag";
 				foreach (MonoBehaviour script in pressed.Scripts().Where(s => s.enabled).ToList()) Invoke(script, message);
-				if (mouseUp && pressed.activeSelf) pressed.GetComponent<tk2dButton>()?.Click();
+				if (mouseUp && !moved && pressed.activeSelf) pressed.GetComponent<tk2dButton>()?.Click();
 			}
 			List<MonoBehaviour> fresh;
 			while ((fresh = scripts.Where(s => !s.started && Live(s)).ToList()).Count > 0)
@@ -111,15 +112,20 @@ namespace UnityEngine
 		public static void Press(GameObject target)
 		{
 			pressed = target;
+			moved = false;
 			mouse = Camera.main.WorldToScreenPoint(target.transform.position);
 			mouseDown = true;
 			Frame();
 		}
 
 		/// <summary>The held pointer moves to a world point.</summary>
-		public static void MoveTo(Vector3 world) { mouse = Camera.main.WorldToScreenPoint(world); }
+		public static void MoveTo(Vector3 world)
+		{
+			mouse = Camera.main.WorldToScreenPoint(world);
+			moved = true;
+		}
 
-		/// <summary>The pointer goes up: OnMouseUp, then the object's tk2dButton sends its message.</summary>
+		/// <summary>The pointer goes up: OnMouseUp, then, for a tap, the object's tk2dButton sends its message.</summary>
 		public static void Release()
 		{
 			mouseUp = true;

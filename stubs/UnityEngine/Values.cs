@@ -16,7 +16,11 @@ namespace UnityEngine
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
 
-		internal static string F(float v) { return v.ToString("0.###", CultureInfo.InvariantCulture); }
+		internal static string F(float v)
+		{
+			string text = v.ToString("0.###", CultureInfo.InvariantCulture);
+			return text == "-0" ? "0" : text;
+		}
 		public override string ToString() { return "(" + F(x) + ", " + F(y) + ", " + F(z) + ")"; }
 	}
 
