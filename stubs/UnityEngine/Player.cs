@@ -50,9 +50,7 @@ namespace UnityEngine
 			coroutines.Clear();
 			later.Clear();
 			iTween.Clear();
-			GoogleIAB.granted.Clear();
 			FB.IsLoggedIn = false;
-			FB.refuseSignInForTest = false;
 			Output.Clear();
 			Errors.Clear();
 			hasQuit = false;
