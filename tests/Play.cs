@@ -50,7 +50,7 @@ static class Play
 	public static float Alpha(string name) { return Object(name).GetComponent<tk2dSprite>().color.a; }
 
 	/// <summary>Makes the sprite transparent, as the scene's art would have it before the game shows it.</summary>
-	public static void Hide(string name) { Object(name).GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f); }
+	public static void Hide(string name) { GameObject.Find(name).GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f); }
 
 	public static string Sprite(string name) { return Object(name).GetComponent<tk2dSprite>().CurrentName; }
 
