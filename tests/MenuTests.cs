@@ -68,8 +68,9 @@ public class MenuTests
 		Assert.Equal(0.02f, Play.Position("fb_dialog").x, 3);
 		Play.Run("tap cross", "wait 2");
 		Assert.Equal(-8.94f, Play.Position("fb_dialog").x, 3);
-		Play.Run("tap onTitle");
+		Play.Run("tap onTitle", "tap OnMorefun");
 		Assert.True(Play.Object("tacos").GetComponent<ParticleSystem>().isPlaying);
+		Assert.True(Play.Printed("[android] loadMoreFun()"));
 		Play.Run("tap OnStore");
 		Assert.Equal(7, Player.loadedLevel);
 		Play.Launch(0);
@@ -188,8 +189,10 @@ public class MenuTests
 	public void StoreLaysOutItemsAndReturnsWhereItCameFrom()
 	{
 		Play.Fresh(0);
+		Play.ClearOutput();
 		Play.Run("tap OnStore");
 		Assert.True(Play.Object("sound").audio.isPlaying);
+		Assert.True(Play.Printed("[android] showAdmob()"));
 		Assert.Equal(new[] { 2f, 3.2f, 4.4f }, new[] { Play.Position("item1").x, Play.Position("item2").x, Play.Position("item3").x });
 		Assert.Equal("item2", Play.Sprite("item2"));
 		Assert.Null(Player.Look("item4"));

@@ -3,22 +3,37 @@
 // start and stop. Unity itself cannot be had here.
 namespace UnityEngine
 {
-	public class AudioSource : Behaviour
+	/// <summary>Blank art that plays: prints when it starts, and when it stops after playing.</summary>
+	public abstract class PlayingArt : Behaviour
 	{
+		readonly string kind, started, stopped;
+
+		protected PlayingArt(string kind, string started, string stopped)
+		{
+			this.kind = kind;
+			this.started = started;
+			this.stopped = stopped;
+		}
+
 		public bool isPlaying { get; private set; }
 
 		public void Play()
 		{
 			isPlaying = true;
-			Player.Print("[sound] " + name + " plays");
+			Player.Print("[" + kind + "] " + name + " " + started);
 		}
 
 		public void Stop()
 		{
 			if (!isPlaying) return;
 			isPlaying = false;
-			Player.Print("[sound] " + name + " stops");
+			Player.Print("[" + kind + "] " + name + " " + stopped);
 		}
+	}
+
+	public class AudioSource : PlayingArt
+	{
+		public AudioSource() : base("sound", "plays", "stops") { }
 	}
 
 	public class Material
@@ -34,22 +49,9 @@ namespace UnityEngine
 
 	public class MeshRenderer : Renderer { }
 
-	public class ParticleSystem : Component
+	public class ParticleSystem : PlayingArt
 	{
-		public bool isPlaying { get; private set; }
-
-		public void Play()
-		{
-			isPlaying = true;
-			Player.Print("[particles] " + name + " play");
-		}
-
-		public void Stop()
-		{
-			if (!isPlaying) return;
-			isPlaying = false;
-			Player.Print("[particles] " + name + " stop");
-		}
+		public ParticleSystem() : base("particles", "play", "stop") { }
 	}
 
 	public class BoxCollider : Component { }

@@ -202,9 +202,9 @@ namespace UnityEngine
 			Component component = (Component)o;
 			if (component is MonoBehaviour script && script.enabled && component.gameObject.activeSelf) Invoke(script, "OnDisable");
 			if (component is AudioSource sound) sound.Stop();
-			component.destroyed = true;
 			component.gameObject.components.Remove(component);
 			component.gameObject.removedArt.Add(component.GetType());
+			component.destroyed = true;
 		}
 
 		/// <summary>The blank art component given for a request of type t, or null for a script.</summary>
