@@ -42,15 +42,15 @@ public class tk2dSprite : Component
 
 	public void SetSprite(int newSpriteId) { spriteId = newSpriteId; }
 
-	internal string CurrentName
+	/// <summary>The definition of the sprite that is set, or a blank one where none is.</summary>
+	tk2dSpriteDefinition Definition
 	{
-		get { return spriteId >= 0 && spriteId < Collection.spriteDefinitions.Length ? Collection.spriteDefinitions[spriteId].name : ""; }
+		get { return spriteId >= 0 && spriteId < Collection.spriteDefinitions.Length ? Collection.spriteDefinitions[spriteId] : new tk2dSpriteDefinition { name = "" }; }
 	}
 
-	public Bounds GetBounds()
-	{
-		return spriteId >= 0 && spriteId < Collection.spriteDefinitions.Length ? Collection.spriteDefinitions[spriteId].GetBounds() : new tk2dSpriteDefinition().GetBounds();
-	}
+	internal string CurrentName { get { return Definition.name; } }
+
+	public Bounds GetBounds() { return Definition.GetBounds(); }
 }
 
 public class tk2dTextMesh : Component
@@ -86,9 +86,8 @@ public class tk2dButton : Component
 			return;
 		}
 		bool received = false;
-		foreach (GameObject go in Player.objects.Where(o => !o.destroyed && o.activeSelf).ToList())
-			foreach (MonoBehaviour script in go.Scripts().Where(s => s.enabled).ToList())
-				received |= Player.Call(script, name, null);
+		foreach (MonoBehaviour script in Player.scripts.Where(Player.Live).ToList())
+			received |= Player.Call(script, name, null);
 		if (!received) Player.Print("[warning] button " + name + " has no receiver");
 	}
 }

@@ -138,7 +138,7 @@ namespace UnityEngine
 			Frame();
 		}
 
-		static bool Live(MonoBehaviour s)
+		internal static bool Live(MonoBehaviour s)
 		{
 			return !s.destroyed && s.enabled && s.gameObject != null && !s.gameObject.destroyed && s.gameObject.activeSelf;
 		}
@@ -207,12 +207,13 @@ namespace UnityEngine
 			component.destroyed = true;
 		}
 
+		static readonly Type[] art = { typeof(AudioSource), typeof(MeshRenderer), typeof(ParticleSystem), typeof(BoxCollider),
+			typeof(tk2dSprite), typeof(tk2dTextMesh), typeof(tk2dButton), typeof(tk2dSpriteAnimator) };
+
 		/// <summary>The blank art component given for a request of type t, or null for a script.</summary>
 		internal static Type BlankArtType(Type t)
 		{
 			if (t == typeof(Renderer)) return typeof(MeshRenderer);
-			Type[] art = { typeof(AudioSource), typeof(MeshRenderer), typeof(ParticleSystem), typeof(BoxCollider),
-				typeof(tk2dSprite), typeof(tk2dTextMesh), typeof(tk2dButton), typeof(tk2dSpriteAnimator) };
 			return art.Contains(t) ? t : null;
 		}
 
