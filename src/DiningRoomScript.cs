@@ -33,6 +33,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	private bool iswall;
 	private bool iswater;
 	private bool isbin;
+	private bool isdirt;
 	private void Start() {
 		// Thirteen matches the thirteen tap handlers below (four chairs, two lamps, two cups,
 		// three frames, two chandeliers), each of which subtracts one. When it reaches zero, the
@@ -233,14 +234,14 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		}
 		// The mop hint becomes visible here, the broom leaves to x -5.667, and the mop takes the x
 		// -3.18 slot.
-		if((this.isdirt1 && this.isdirt2)) {
+		if((this.isdirt1 && this.isdirt2) && this.isdirt == false) {
 			UnityEngine.GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
 			this.sparkles();
 			UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("broom").GetComponent<DragSpa>());
 			iTween.MoveTo(UnityEngine.GameObject.Find("broom"), iTween.Hash(new object[]{"x", -5.667412, "speed", 5f}));
 			iTween.MoveTo(UnityEngine.GameObject.Find("mop"), iTween.Hash(new object[]{"x", -3.18, "speed", 5f}));
-			// This assignment is what keeps the block from repeating on every frame.
-			this.isdirt1 = false;
+			// This latch keeps the block from repeating on every frame.
+			this.isdirt = true;
 		}
 		// The first dirt zone is centred near (-0.89, -0.71). Each frame in this zone fades both
 		// the dirt patch and the shared footprints.

@@ -84,6 +84,7 @@ public class KitchenScript : MonoBehaviour {
 	bool iswall;
 	bool iswater;
 	bool isbin;
+	bool isdirt;
 
 
 
@@ -581,17 +582,16 @@ public class KitchenScript : MonoBehaviour {
 				
 				///////////////////////// START BRUSH /////////////////////////
 				
-		if(isdirt1&&isdirt2)
+		if(isdirt1&&isdirt2&&!isdirt)
 		{
 				GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color=new Color (1f,1f,1f,1f);
      			sparkles();
 			Destroy(GameObject.Find("broom").GetComponent<DragSpa>());
 			iTween.MoveTo(GameObject.Find("broom"), iTween.Hash("x", -5.667412, "speed", 5f));
 			iTween.MoveTo(GameObject.Find("mop"), iTween.Hash("x", -3.18, "speed", 5f));
-			// With isdirt1 false again, the dirt1 box can be re-entered. Its fade check needs
-			// alpha_dirt1 >= 0, so whether it triggers again depends on where the float landed
-			// after 125 steps.
-			isdirt1=false;
+			// The latch keeps this block from repeating; isdirt1 stays set, so the dirt1 box stays
+			// done when the broom passes back through it.
+			isdirt=true;
 		}
 
 				// The dirt boxes are about 0.8 by 1.0, checked against the broom position.

@@ -85,6 +85,7 @@ public class LivingScript : MonoBehaviour {
 	bool iswall;
 	bool iswater;
 	bool isbin;
+	bool isdirt;
 	// Use this for initialization
 	void Start () {
 		// 12 matches the number of tap handlers in this class; 16 matches bin1..bin16.
@@ -435,13 +436,13 @@ public class LivingScript : MonoBehaviour {
 		
 		// Broom stage done. This shows the mop hint, parks the broom off-screen, and slides the
 		// mop in to x -3.18.
-		if (isdirt1 == true && isdirt2 == true) {
+		if (isdirt1 == true && isdirt2 == true && isdirt == false) {
 			((GameObject.Find ("indicator_mop").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1f);
 			sparkles ();
 			Destroy (GameObject.Find ("broom").GetComponent<DragSpa> ());
 			iTween.MoveTo (GameObject.Find ("broom"), iTween.Hash ("x", -5.667412, "speed", 5f));
 			iTween.MoveTo (GameObject.Find ("mop"), iTween.Hash ("x", -3.18, "speed", 5f));
-			isdirt1 = false;
+			isdirt = true;
 		}
 		
 		// Dirt 1 zone: x in [-2.288053, -1.488053], y in (-0.7006161, 0.2993839).

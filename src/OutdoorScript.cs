@@ -42,6 +42,7 @@ private float alpha_foot;
 private bool iswall;
 private bool iswater;
 private bool isbin;
+private bool isdirt;
 
 
 	/// <summary>
@@ -282,18 +283,16 @@ private bool isbin;
 		}
 
 
-		// Hands over from the broom to the mop once both dirt spots are swept. Unlike the other
-		// stages it clears isdirt1 instead of setting a latch, so the condition is false from the
-		// next frame on. Because alpha_dirt1 is already at or below zero, the dirt1 zone can no
-		// longer set isdirt1 back to true, so this block runs once.
-		if((isdirt1==true)&&(isdirt2==true))
+		// Hands over from the broom to the mop once both dirt spots are swept. Like the other
+		// stages it sets a latch, so this block runs once.
+		if((isdirt1==true)&&(isdirt2==true)&&(isdirt==false))
 		{
 			GameObject.Find ("indicator_mop").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 			sparkles();
 			Destroy(GameObject.Find("broom").GetComponent<DragSpa>());
 			iTween.MoveTo(GameObject.Find("broom"), iTween.Hash("x" ,-5.667412,"speed",5));
 			iTween.MoveTo(GameObject.Find("mop"), iTween.Hash("x" ,-3.18,"speed",5));
-			isdirt1 = false;
+			isdirt = true;
 		}
 
 		// Broom zone for dirt1: x from -1.347958 to -0.547958, y from -0.9456732 to 0.0543268.

@@ -44,7 +44,7 @@ public class RoomTests
 			Holder = "LivingRoom",
 			Taps = new[] { "cushion1", "cushion2", "cushion3", "cushion4", "cushion5", "cushion6", "telephone", "lamp", "vase", "table", "chandlier1", "chandlier2" },
 			Litter = 16,
-			Broom = new[] { new[] { -1.888f, -0.201f }, new[] { 1.022f, -0.971f } },
+			Broom = new[] { new[] { -1.888f, -0.201f }, new[] { 1.022f, -0.6f } },
 			Mop = new[] { new[] { 1.444f, -0.586f }, new[] { 3.415f, -0.346f } },
 			Duster = new[] { new[] { 2.946f, 0.795f }, new[] { 1.269f, 1.148f }, new[] { -0.835f, -0.769f }, new[] { -1.482f, 1.199f }, new[] { 0.109f, 1.105f }, new[] { -2.68f, 0.744f } },
 			Patches = new[] { "dirt1", "dirt2", "water1", "water2", "wall1", "wall2", "wall3", "wall4", "wall5", "wall6" }
@@ -93,6 +93,7 @@ public class RoomTests
 		Assert.DoesNotContain(Player.Output, line => line.StartsWith("[text] things_tap: -"));
 		Assert.Equal("0", Play.Text("things_tap"));
 		foreach (string patch in Rooms[level].Patches) Assert.True(Play.Alpha(patch) <= 0f, patch);
+		Assert.False(Play.Object("sound_brush").audio.isPlaying);
 		for (int i = 1; i <= 6; i++) Assert.Equal(1f, Play.Alpha("stars" + i));
 		Play.Run("tap " + Rooms[level].Taps[0]);
 		Assert.Equal("0", Play.Text("things_tap"));
