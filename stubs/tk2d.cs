@@ -1,6 +1,7 @@
 // Stand-in for 2D Toolkit (tk2d): sprites, text meshes, buttons, the sprite animator, sprite
-// collections and the UI scroll area. The art is blank: a blank sprite's collection gives every
-// sprite name asked for its own id, so the sprite that is set can be read. tk2d cannot be had here.
+// collections and the UI scroll area. The art is blank: the blank sprites share one collection, as
+// a scene's sprites do, which gives every sprite name asked for its own id, so the sprite that is
+// set can be read. tk2d cannot be had here.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -36,7 +37,8 @@ public class tk2dSpriteCollectionData : Object
 public class tk2dSprite : Component
 {
 	public Color color = new Color(1f, 1f, 1f, 1f);
-	public tk2dSpriteCollectionData Collection = new tk2dSpriteCollectionData();
+	static readonly tk2dSpriteCollectionData blank = new tk2dSpriteCollectionData();
+	public tk2dSpriteCollectionData Collection = blank;
 	public int spriteId = -1;
 	public int SortingOrder;
 
@@ -45,7 +47,11 @@ public class tk2dSprite : Component
 	/// <summary>The definition of the sprite that is set, or a blank one where none is.</summary>
 	tk2dSpriteDefinition Definition
 	{
-		get { return spriteId >= 0 && spriteId < Collection.spriteDefinitions.Length ? Collection.spriteDefinitions[spriteId] : new tk2dSpriteDefinition { name = "" }; }
+		get
+		{
+			tk2dSpriteDefinition[] definitions = Collection.spriteDefinitions;
+			return spriteId >= 0 && spriteId < definitions.Length ? definitions[spriteId] : new tk2dSpriteDefinition { name = "" };
+		}
 	}
 
 	internal string CurrentName { get { return Definition.name; } }
