@@ -78,7 +78,7 @@ public class KitchenScript : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Latches for the whole duster and mop stages. Without them, the completion blocks in Update
+	/// Latches for the whole duster, mop, bin and broom stages. Without them, the completion blocks in Update
 	/// would fire again every frame once all their patches are done.
 	/// </summary>
 	bool iswall;

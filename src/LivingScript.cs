@@ -79,7 +79,7 @@ public class LivingScript : MonoBehaviour {
 	float alpha_foot;
 	
 	/// <summary>
-	/// Once-only latches for the wall and water completion blocks. Without them, the sparkles, the
+	/// Once-only latches for the wall, water, bin and broom completion blocks. Without them, the sparkles, the
 	/// DragSpa removal and the slide-out tweens would repeat every frame once all patches are done.
 	/// </summary>
 	bool iswall;
