@@ -21,6 +21,7 @@ public class DragTool : MonoBehaviour
 	{
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		Screen.showCursor = false;
+		GameManager.Instance.position = gameObject.transform.position;
 		
 		if(ActionDownEvent!= null)
 		{

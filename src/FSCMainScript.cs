@@ -15,7 +15,7 @@ public class FSCMainScript : MonoBehaviour {
 		public static FSCMainScript Instance {
 			get {
 				if (instance == null) {
-					instance = new FSCMainScript ();		
+					instance = (FSCMainScript)FindObjectOfType (typeof(FSCMainScript));		
 				}
 				return instance;
 			}
@@ -93,6 +93,7 @@ public class FSCMainScript : MonoBehaviour {
 			tex.Apply ();
 			// Encode texture into PNG
 			byte[] screenshot = tex.EncodeToPNG ();
+			Destroy (tex);
 			
 			WWWForm wwwForm = new WWWForm ();
 			wwwForm.AddBinaryData ("image", screenshot, "InteractiveConsole.png");

@@ -1346,10 +1346,10 @@ public class KitchenScript : MonoBehaviour {
 							Destroy(GameObject.Find("bin9").GetComponent<DragSpa>()); 
 							Destroy(GameObject.Find("bin10").GetComponent<DragSpa>()); 
 							Destroy(GameObject.Find("bin11").GetComponent<DragSpa>()); 
-							Destroy(GameObject.Find("bin12").AddComponent<DragSpa>()); 
+							Destroy(GameObject.Find("bin12").GetComponent<DragSpa>()); 
 							Destroy(GameObject.Find("bin13").GetComponent<DragSpa>()); 
 							Destroy(GameObject.Find("bin14").GetComponent<DragSpa>()); 
-							Destroy(GameObject.Find("bin15").AddComponent<DragSpa>()); 
+							Destroy(GameObject.Find("bin15").GetComponent<DragSpa>()); 
 							Destroy(GameObject.Find("bin16").GetComponent<DragSpa>()); 
 							
 							

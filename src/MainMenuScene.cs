@@ -58,7 +58,7 @@ public class MainMenuScene : MonoBehaviour
 
 		void Update ()
 		{
-				if (Application.platform == RuntimePlatform.Android && Input.GetKey (KeyCode.Escape)) {
+				if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown (KeyCode.Escape)) {
 						AdsHandler.Instance.loadAndroidNative ();
 						AdsHandler.Instance.obj.Call ("showAlert","exitGame","MainMenu","Are you sure you want to exit ?");
 				}

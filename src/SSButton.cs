@@ -13,6 +13,7 @@ public class SSButton : MonoBehaviour {
 
 	private float speed=10f;
 	private iTween.EaseType easeType;
+	private bool pressed;
 
 	// Use this for initialization
 	void Start () 
@@ -29,18 +30,19 @@ public class SSButton : MonoBehaviour {
 		{
 			if(createRect().Contains(point))
 			{
+				pressed = true;
 			}
 		} 
 		else if (Input.GetMouseButtonUp(0))
 		{
-			if(createRect().Contains(point))
+			if(pressed && createRect().Contains(point))
 			{
 				if(TouchDown_Click_Event != null)
 				{
 					TouchDown_Click_Event();
 				}
 			}
-			
+			pressed = false;
 		}
 	}
 

@@ -11,7 +11,7 @@ namespace Start
 	/// </summary>
 	public static class Commands
 	{
-		const string Usage = "commands: tap NAME | drag NAME X Y [FRAMES] | key escape | wait SECONDS | send NAME METHOD [ARG] | add NAME SCRIPT | show NAME";
+		const string Usage = "commands: tap NAME | drag NAME X Y [FRAMES] | key escape [FRAMES] | wait SECONDS | send NAME METHOD [ARG] | add NAME SCRIPT | show NAME";
 
 		public static void Run(string line)
 		{
@@ -54,7 +54,7 @@ namespace Start
 					break;
 				case "key":
 					if (words[1] != "escape") throw new FormatException();
-					Player.Escape();
+					Player.Escape(words.Length > 2 ? int.Parse(words[2]) : 1);
 					Settle();
 					break;
 				case "wait":

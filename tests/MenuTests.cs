@@ -74,8 +74,8 @@ public class MenuTests
 		Play.Run("tap OnStore");
 		Assert.Equal(7, Player.loadedLevel);
 		Play.Launch(0);
-		Play.Run("key escape");
-		Assert.True(Play.Printed("[android] showAlert(\"exitGame\", \"MainMenu\", \"Are you sure you want to exit ?\")"));
+		Play.Run("key escape 3");
+		Assert.Single(Player.Output, line => line == "[android] showAlert(\"exitGame\", \"MainMenu\", \"Are you sure you want to exit ?\")");
 		Assert.False(Player.hasQuit);
 		Play.Run("send MainMenu exitGame yes");
 		Assert.True(Player.hasQuit);

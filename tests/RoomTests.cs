@@ -142,6 +142,7 @@ public class RoomTests
 		Assert.Equal(10.003f, Play.Position("screenshot").x, 3);
 
 		Play.Run("tap White");
+		Assert.Same(Play.Object("DiningRoom").GetComponent<FSCMainScript>(), FSCMainScript.Instance);
 		Assert.Equal(1f, Play.Alpha("white"));
 		Assert.True(Play.Object("camera").audio.isPlaying);
 		Play.Run("wait 0.5");

@@ -64,6 +64,7 @@ namespace UnityEngine
 	{
 		public static Vector3 mousePosition { get { return Player.mouse; } }
 		public static bool GetKey(KeyCode key) { return key == KeyCode.Escape && Player.escape; }
+		public static bool GetKeyDown(KeyCode key) { return key == KeyCode.Escape && Player.escapeDown; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && Player.mouseDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && Player.mouseUp; }
 	}

@@ -20,6 +20,12 @@ namespace UnityEngine
 			if (!Player.destroyQueue.Contains(obj)) Player.destroyQueue.Add(obj);
 		}
 
+		/// <summary>The first live script of that type in the scene, or null.</summary>
+		public static Object FindObjectOfType(Type type)
+		{
+			return Player.scripts.FirstOrDefault(s => type.IsInstanceOfType(s) && s != null);
+		}
+
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target as GameObject ?? (target as Component)?.gameObject;

@@ -20,7 +20,7 @@ namespace UnityEngine
 		static int pendingLevel = -1;
 		static GameObject pressed;
 		static bool moved;
-		internal static bool mouseDown, mouseUp, escape;
+		internal static bool mouseDown, mouseUp, escape, escapeDown;
 		internal static Vector3 mouse;
 
 		/// <summary>The scene list: builds the objects of scene i (set by the start).</summary>
@@ -55,7 +55,7 @@ namespace UnityEngine
 			Errors.Clear();
 			hasQuit = false;
 			pressed = null;
-			mouseDown = mouseUp = escape = false;
+			mouseDown = mouseUp = escape = escapeDown = false;
 			Application.LoadLevel(level);
 			EndOfFrame();
 			Frame();
@@ -93,7 +93,7 @@ namespace UnityEngine
 			foreach (Coroutine c in coroutines.ToList())
 				if (c.atEndOfFrame) Step(c);
 			EndOfFrame();
-			mouseDown = mouseUp = escape = false;
+			mouseDown = mouseUp = escape = escapeDown = false;
 		}
 
 		public static void Frames(int count)
@@ -131,11 +131,15 @@ namespace UnityEngine
 			pressed = null;
 		}
 
-		/// <summary>The back key held for one frame.</summary>
-		public static void Escape()
+		/// <summary>The back key held for that many frames; it goes down on the first.</summary>
+		public static void Escape(int frames)
 		{
-			escape = true;
-			Frame();
+			for (int i = 0; i < frames && !hasQuit; i++)
+			{
+				escape = true;
+				escapeDown = i == 0;
+				Frame();
+			}
 		}
 
 		internal static bool Live(MonoBehaviour s)
@@ -199,7 +203,11 @@ namespace UnityEngine
 				go.destroyed = true;
 				return;
 			}
-			Component component = (Component)o;
+			if (!(o is Component component))
+			{
+				o.destroyed = true;
+				return;
+			}
 			if (component is MonoBehaviour script && script.enabled && component.gameObject.activeSelf) Invoke(script, "OnDisable");
 			if (component is AudioSource sound) sound.Stop();
 			component.gameObject.components.Remove(component);
