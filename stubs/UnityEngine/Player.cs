@@ -200,19 +200,15 @@ namespace UnityEngine
 			{
 				foreach (Transform child in go.transform.children.ToList()) DestroyNow(child.gameObject);
 				foreach (Component c in go.components.ToList()) DestroyNow(c);
-				go.destroyed = true;
-				return;
 			}
-			if (!(o is Component component))
+			else if (o is Component component)
 			{
-				o.destroyed = true;
-				return;
+				if (component is MonoBehaviour script && script.enabled && component.gameObject.activeSelf) Invoke(script, "OnDisable");
+				if (component is AudioSource sound) sound.Stop();
+				component.gameObject.components.Remove(component);
+				component.gameObject.removedArt.Add(component.GetType());
 			}
-			if (component is MonoBehaviour script && script.enabled && component.gameObject.activeSelf) Invoke(script, "OnDisable");
-			if (component is AudioSource sound) sound.Stop();
-			component.gameObject.components.Remove(component);
-			component.gameObject.removedArt.Add(component.GetType());
-			component.destroyed = true;
+			o.destroyed = true;
 		}
 
 		static readonly Type[] art = { typeof(AudioSource), typeof(MeshRenderer), typeof(ParticleSystem), typeof(BoxCollider),
