@@ -114,10 +114,10 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		}
 		// The first wall zone is a box 0.8 wide and 1.0 tall, centred near (2.89, 0.63). Only the
 		// duster's pivot position is tested, not its bounds.
-		if((UnityEngine.GameObject.Find("duster").transform.position.x >= 2.4901560000000003)) {
+		if((UnityEngine.GameObject.Find("duster").transform.position.x >= 2.490156)) {
 			if((UnityEngine.GameObject.Find("duster").transform.position.x <= 3.290156)) {
-				if((UnityEngine.GameObject.Find("duster").transform.position.y > 0.12924440000000004)) {
-					if(((UnityEngine.GameObject.Find("duster").transform.position.y < 1.1292444000000001) && this.iswall1 == false)) {
+				if((UnityEngine.GameObject.Find("duster").transform.position.y > 0.1292444)) {
+					if(((UnityEngine.GameObject.Find("duster").transform.position.y < 1.1292444) && this.iswall1 == false)) {
 						// Hiding the hint indicator on the first frame of contact means it
 						// disappears as soon as the player finds the right spot.
 						UnityEngine.GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
@@ -150,7 +150,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		// one dusting sound and one spark emitter.
 		if((UnityEngine.GameObject.Find("duster").transform.position.x >= -2.192649)) {
 			if((UnityEngine.GameObject.Find("duster").transform.position.x <= -1.392649)) {
-				if((UnityEngine.GameObject.Find("duster").transform.position.y > 0.24534699999999998)) {
+				if((UnityEngine.GameObject.Find("duster").transform.position.y > 0.245347)) {
 					if(((UnityEngine.GameObject.Find("duster").transform.position.y < 1.245347) && this.iswall2 == false)) {
 						UnityEngine.GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
 						if(UnityEngine.GameObject.Find("sound_dusting").audio.isPlaying == false) {
@@ -187,7 +187,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		if((UnityEngine.GameObject.Find("mop").transform.position.x >= -0.38521787)) {
 			if((UnityEngine.GameObject.Find("mop").transform.position.x <= 0.41478213)) {
 				if((UnityEngine.GameObject.Find("mop").transform.position.y > -1.4572272)) {
-					if(((UnityEngine.GameObject.Find("mop").transform.position.y < -0.45722719999999994) && this.iswater1 == false)) {
+					if(((UnityEngine.GameObject.Find("mop").transform.position.y < -0.4572272) && this.iswater1 == false)) {
 						UnityEngine.GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
 						if(UnityEngine.GameObject.Find("sound_mop").audio.isPlaying == false) {
 							UnityEngine.GameObject.Find("sound_mop").audio.Play();
@@ -209,10 +209,10 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		}
 		// The second puddle zone is centred near (3.07, -0.94) and uses the same spark and sound
 		// objects as the first.
-		if((UnityEngine.GameObject.Find("mop").transform.position.x >= 2.6721500000000002)) {
+		if((UnityEngine.GameObject.Find("mop").transform.position.x >= 2.67215)) {
 			if((UnityEngine.GameObject.Find("mop").transform.position.x <= 3.47215)) {
 				if((UnityEngine.GameObject.Find("mop").transform.position.y > -1.4378768)) {
-					if(((UnityEngine.GameObject.Find("mop").transform.position.y < -0.43787679999999995) && this.iswater2 == false)) {
+					if(((UnityEngine.GameObject.Find("mop").transform.position.y < -0.4378768) && this.iswater2 == false)) {
 						UnityEngine.GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
 						if(UnityEngine.GameObject.Find("sound_mop").audio.isPlaying == false) {
 							UnityEngine.GameObject.Find("sound_mop").audio.Play();
@@ -246,7 +246,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		// The first dirt zone is centred near (-0.89, -0.71). Each frame in this zone fades both
 		// the dirt patch and the shared footprints.
 		if((UnityEngine.GameObject.Find("broom").transform.position.x >= -1.2936474)) {
-			if((UnityEngine.GameObject.Find("broom").transform.position.x <= -0.49364739999999996)) {
+			if((UnityEngine.GameObject.Find("broom").transform.position.x <= -0.4936474)) {
 				if((UnityEngine.GameObject.Find("broom").transform.position.y > -1.207808)) {
 					if(((UnityEngine.GameObject.Find("broom").transform.position.y < -0.207808) && this.isdirt1 == false)) {
 						UnityEngine.GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
@@ -323,7 +323,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		if((UnityEngine.GameObject.Find("bin1").transform.position.x >= -3.119834)) {
 			if((UnityEngine.GameObject.Find("bin1").transform.position.x <= -2.919834)) {
 				if((UnityEngine.GameObject.Find("bin1").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin1").transform.position.y < -0.28268230000000005) && this.isbin1 == false)) {
+					if(((UnityEngine.GameObject.Find("bin1").transform.position.y < -0.2826823) && this.isbin1 == false)) {
 						// Each piece of litter is accepted once, through its isbin flag. Its drag
 						// component is removed, it gets a punch, and it is tweened down to y -1.94
 						// inside the bin.
@@ -343,7 +343,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		if((UnityEngine.GameObject.Find("bin2").transform.position.x >= -3.119834)) {
 			if((UnityEngine.GameObject.Find("bin2").transform.position.x <= -2.919834)) {
 				if((UnityEngine.GameObject.Find("bin2").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin2").transform.position.y < -0.28268230000000005) && this.isbin2 == false)) {
+					if(((UnityEngine.GameObject.Find("bin2").transform.position.y < -0.2826823) && this.isbin2 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin2").GetComponent<DragSpa>());
 						iTween.PunchScale(UnityEngine.GameObject.Find("bin2"), iTween.Hash(new object[]{"x", 1, "y", 1}));
@@ -358,7 +358,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		if((UnityEngine.GameObject.Find("bin3").transform.position.x >= -3.119834)) {
 			if((UnityEngine.GameObject.Find("bin3").transform.position.x <= -2.919834)) {
 				if((UnityEngine.GameObject.Find("bin3").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin3").transform.position.y < -0.28268230000000005) && this.isbin3 == false)) {
+					if(((UnityEngine.GameObject.Find("bin3").transform.position.y < -0.2826823) && this.isbin3 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin3").GetComponent<DragSpa>());
 						iTween.PunchScale(UnityEngine.GameObject.Find("bin3"), iTween.Hash(new object[]{"x", 1, "y", 1}));
@@ -373,7 +373,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		if((UnityEngine.GameObject.Find("bin4").transform.position.x >= -3.119834)) {
 			if((UnityEngine.GameObject.Find("bin4").transform.position.x <= -2.919834)) {
 				if((UnityEngine.GameObject.Find("bin4").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin4").transform.position.y < -0.28268230000000005) && this.isbin4 == false)) {
+					if(((UnityEngine.GameObject.Find("bin4").transform.position.y < -0.2826823) && this.isbin4 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin4").GetComponent<DragSpa>());
 						iTween.PunchScale(UnityEngine.GameObject.Find("bin4"), iTween.Hash(new object[]{"x", 1, "y", 1}));
@@ -390,7 +390,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 				if((UnityEngine.GameObject.Find("bin5").transform.position.y > -1.2826823)) {
 					// Bins 5 to 8 use a taller catch box that reaches up to y 0.117 instead of
 					// -0.28, which accepts these four pieces from higher up.
-					if(((UnityEngine.GameObject.Find("bin5").transform.position.y < 0.11731769999999997) && this.isbin5 == false)) {
+					if(((UnityEngine.GameObject.Find("bin5").transform.position.y < 0.1173177) && this.isbin5 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin5").GetComponent<DragSpa>());
 						iTween.PunchScale(UnityEngine.GameObject.Find("bin5"), iTween.Hash(new object[]{"x", 1, "y", 1}));
@@ -405,7 +405,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		if((UnityEngine.GameObject.Find("bin6").transform.position.x >= -3.119834)) {
 			if((UnityEngine.GameObject.Find("bin6").transform.position.x <= -2.919834)) {
 				if((UnityEngine.GameObject.Find("bin6").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin6").transform.position.y < 0.11731769999999997) && this.isbin6 == false)) {
+					if(((UnityEngine.GameObject.Find("bin6").transform.position.y < 0.1173177) && this.isbin6 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin6").GetComponent<DragSpa>());
 						iTween.PunchScale(UnityEngine.GameObject.Find("bin6"), iTween.Hash(new object[]{"x", 1, "y", 1}));
@@ -420,7 +420,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		if((UnityEngine.GameObject.Find("bin7").transform.position.x >= -3.119834)) {
 			if((UnityEngine.GameObject.Find("bin7").transform.position.x <= -2.919834)) {
 				if((UnityEngine.GameObject.Find("bin7").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin7").transform.position.y < 0.11731769999999997) && this.isbin7 == false)) {
+					if(((UnityEngine.GameObject.Find("bin7").transform.position.y < 0.1173177) && this.isbin7 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin7").GetComponent<DragSpa>());
 						iTween.PunchScale(UnityEngine.GameObject.Find("bin7"), iTween.Hash(new object[]{"x", 1, "y", 1}));
@@ -435,7 +435,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		if((UnityEngine.GameObject.Find("bin8").transform.position.x >= -3.119834)) {
 			if((UnityEngine.GameObject.Find("bin8").transform.position.x <= -2.919834)) {
 				if((UnityEngine.GameObject.Find("bin8").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin8").transform.position.y < 0.11731769999999997) && this.isbin8 == false)) {
+					if(((UnityEngine.GameObject.Find("bin8").transform.position.y < 0.1173177) && this.isbin8 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin8").GetComponent<DragSpa>());
 						iTween.PunchScale(UnityEngine.GameObject.Find("bin8"), iTween.Hash(new object[]{"x", 1, "y", 1}));
@@ -450,7 +450,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		if((UnityEngine.GameObject.Find("bin9").transform.position.x >= -3.119834)) {
 			if((UnityEngine.GameObject.Find("bin9").transform.position.x <= -2.919834)) {
 				if((UnityEngine.GameObject.Find("bin9").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin9").transform.position.y < 0.11731769999999997) && this.isbin9 == false)) {
+					if(((UnityEngine.GameObject.Find("bin9").transform.position.y < 0.1173177) && this.isbin9 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin9").GetComponent<DragSpa>());
 						iTween.PunchScale(UnityEngine.GameObject.Find("bin9"), iTween.Hash(new object[]{"x", 1, "y", 1}));
@@ -466,7 +466,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 			if((UnityEngine.GameObject.Find("bin10").transform.position.x <= -2.919834)) {
 				if((UnityEngine.GameObject.Find("bin10").transform.position.y > -1.2826823)) {
 					// bin10 goes back to the short catch box used by bins 1 to 4.
-					if(((UnityEngine.GameObject.Find("bin10").transform.position.y < -0.28268230000000005) && this.isbin10 == false)) {
+					if(((UnityEngine.GameObject.Find("bin10").transform.position.y < -0.2826823) && this.isbin10 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin10").GetComponent<DragSpa>());
 						iTween.PunchScale(UnityEngine.GameObject.Find("bin10"), iTween.Hash(new object[]{"x", 1, "y", 1}));

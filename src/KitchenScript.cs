@@ -297,13 +297,13 @@ public class KitchenScript : MonoBehaviour {
 				}
 				
 				// Walls 5 and 3 share the same y band. They are told apart only by x.
-				if(GameObject.Find("duster").transform.position.x>0.10247499999999998)
+				if(GameObject.Find("duster").transform.position.x>0.102475)
 				{
 				if(GameObject.Find("duster").transform.position.x<=0.902475)
 				{
 				if(GameObject.Find("duster").transform.position.y>-1.723181)
 				{
-				if(GameObject.Find("duster").transform.position.y<-0.7231810000000001&&!iswall5)
+				if(GameObject.Find("duster").transform.position.y<-0.723181&&!iswall5)
 				{					
 					GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color=new Color (1f,1f,1f,0f);
 										
@@ -336,11 +336,11 @@ public class KitchenScript : MonoBehaviour {
 				}
 				
 				
-				if(GameObject.Find("duster").transform.position.x>=2.9108270000000003)
+				if(GameObject.Find("duster").transform.position.x>=2.910827)
 				{
 				if(GameObject.Find("duster").transform.position.x<=3.710827)
 				{
-				if(GameObject.Find("duster").transform.position.y>0.32263909999999996)
+				if(GameObject.Find("duster").transform.position.y>0.3226391)
 				{
 				if(GameObject.Find("duster").transform.position.y<1.3226391&&!iswall4)
 				{					
@@ -376,11 +376,11 @@ public class KitchenScript : MonoBehaviour {
 				
 				if(GameObject.Find("duster").transform.position.x>=-1.906148)
 				{
-				if(GameObject.Find("duster").transform.position.x<=-1.1061480000000001)
+				if(GameObject.Find("duster").transform.position.x<=-1.106148)
 				{
 				if(GameObject.Find("duster").transform.position.y>-1.723181)
 				{
-				if(GameObject.Find("duster").transform.position.y<-0.7231810000000001&&!iswall3)
+				if(GameObject.Find("duster").transform.position.y<-0.723181&&!iswall3)
 				{					
 					GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color=new Color (1f,1f,1f,0f);
 										
@@ -416,7 +416,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("duster").transform.position.x<=-1.850082)
 				{
-				if(GameObject.Find("duster").transform.position.y>0.025065299999999957)
+				if(GameObject.Find("duster").transform.position.y>0.0250653)
 				{
 				if(GameObject.Find("duster").transform.position.y<1.0250653&&!iswall1)
 				{					
@@ -450,11 +450,11 @@ public class KitchenScript : MonoBehaviour {
 				}
 				}
 				
-				if(GameObject.Find("duster").transform.position.x>=1.2183760000000001)
+				if(GameObject.Find("duster").transform.position.x>=1.218376)
 				{
 				if(GameObject.Find("duster").transform.position.x<=2.018376)
 				{
-				if(GameObject.Find("duster").transform.position.y>-0.049328099999999986)
+				if(GameObject.Find("duster").transform.position.y>-0.0493281)
 				{
 				if(GameObject.Find("duster").transform.position.y<0.9506719&&!iswall2)
 				{					
@@ -509,7 +509,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("mop").transform.position.y>-1.875792)
 				{
-				if(GameObject.Find("mop").transform.position.y<-0.8757919999999999&&!iswater1)
+				if(GameObject.Find("mop").transform.position.y<-0.875792&&!iswater1)
 				{					
 					GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color=new Color (1f,1f,1f,0f);
 										
@@ -541,7 +541,7 @@ public class KitchenScript : MonoBehaviour {
 				}
 				}
 				
-				if(GameObject.Find("mop").transform.position.x>=2.0733070000000002)
+				if(GameObject.Find("mop").transform.position.x>=2.073307)
 				{
 				if(GameObject.Find("mop").transform.position.x<=2.873307)
 				{
@@ -639,7 +639,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("broom").transform.position.y>-1.4607033)
 				{
-				if(GameObject.Find("broom").transform.position.y<-0.46070330000000004&&!isdirt2)
+				if(GameObject.Find("broom").transform.position.y<-0.4607033&&!isdirt2)
 				{					
 					GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color=new Color (1f,1f,1f,0f);
 										
@@ -681,7 +681,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin14").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin14").transform.position.y<-0.28268230000000005&&!isbin14)
+				if(GameObject.Find("bin14").transform.position.y<-0.2826823&&!isbin14)
 				{
 					// bin() only plays the sound and particles. The counting happens in the lines
 					// that follow.
@@ -708,7 +708,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin15").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin15").transform.position.y<-0.28268230000000005&&!isbin15)
+				if(GameObject.Find("bin15").transform.position.y<-0.2826823&&!isbin15)
 				{
 					bin ();					
 					
@@ -729,7 +729,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin16").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin16").transform.position.y<-0.28268230000000005&&!isbin16)
+				if(GameObject.Find("bin16").transform.position.y<-0.2826823&&!isbin16)
 				{
 					bin ();					
 					
@@ -751,7 +751,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin1").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin1").transform.position.y<-0.28268230000000005&&!isbin1)
+				if(GameObject.Find("bin1").transform.position.y<-0.2826823&&!isbin1)
 				{
 					bin ();					
 					
@@ -772,7 +772,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin2").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin2").transform.position.y<-0.28268230000000005&&!isbin2)
+				if(GameObject.Find("bin2").transform.position.y<-0.2826823&&!isbin2)
 				{
 					bin ();					
 					
@@ -793,7 +793,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin3").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin3").transform.position.y<-0.28268230000000005&&!isbin3)
+				if(GameObject.Find("bin3").transform.position.y<-0.2826823&&!isbin3)
 				{
 					bin ();					
 					
@@ -814,7 +814,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin4").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin4").transform.position.y<-0.28268230000000005&&!isbin4)
+				if(GameObject.Find("bin4").transform.position.y<-0.2826823&&!isbin4)
 				{
 					bin ();					
 					
@@ -837,7 +837,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				// Bins 5 to 9 accept drops up to y 0.1173, 0.4 higher than the others, so those
 				// objects register a little above the usual zone.
-				if(GameObject.Find("bin5").transform.position.y<0.11731769999999997&&!isbin5)
+				if(GameObject.Find("bin5").transform.position.y<0.1173177&&!isbin5)
 				{
 					bin ();					
 					
@@ -858,7 +858,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin6").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin6").transform.position.y<0.11731769999999997&&!isbin6)
+				if(GameObject.Find("bin6").transform.position.y<0.1173177&&!isbin6)
 				{
 					bin ();					
 					
@@ -879,7 +879,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin7").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin7").transform.position.y<0.11731769999999997&&!isbin7)
+				if(GameObject.Find("bin7").transform.position.y<0.1173177&&!isbin7)
 				{
 					bin ();					
 					
@@ -900,7 +900,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin8").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin8").transform.position.y<0.11731769999999997&&!isbin8)
+				if(GameObject.Find("bin8").transform.position.y<0.1173177&&!isbin8)
 				{
 					bin ();					
 					
@@ -921,7 +921,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin9").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin9").transform.position.y<0.11731769999999997&&!isbin9)
+				if(GameObject.Find("bin9").transform.position.y<0.1173177&&!isbin9)
 				{
 					bin ();					
 					
@@ -942,7 +942,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin10").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin10").transform.position.y<-0.28268230000000005&&!isbin10)
+				if(GameObject.Find("bin10").transform.position.y<-0.2826823&&!isbin10)
 				{
 					bin ();					
 					
@@ -963,7 +963,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin11").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin11").transform.position.y<-0.28268230000000005&&!isbin11)
+				if(GameObject.Find("bin11").transform.position.y<-0.2826823&&!isbin11)
 				{
 					bin ();					
 					
@@ -984,7 +984,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin12").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin12").transform.position.y<-0.28268230000000005&&!isbin12)
+				if(GameObject.Find("bin12").transform.position.y<-0.2826823&&!isbin12)
 				{
 					bin ();					
 					
@@ -1005,7 +1005,7 @@ public class KitchenScript : MonoBehaviour {
 				{
 				if(GameObject.Find("bin13").transform.position.y>-1.2826823)
 				{
-				if(GameObject.Find("bin13").transform.position.y<-0.28268230000000005&&!isbin13)
+				if(GameObject.Find("bin13").transform.position.y<-0.2826823&&!isbin13)
 				{
 					bin ();					
 					

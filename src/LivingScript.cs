@@ -198,9 +198,9 @@ public class LivingScript : MonoBehaviour {
 		// Wall 6 zone: x in (2.545628, 3.345628], y in (0.2953634, 1.2953634). That is 0.8 wide
 		// and 1.0 high around the patch, tested against the duster's world position. The other
 		// dust, mop and broom zones use the same 0.8 by 1.0 size.
-		if (GameObject.Find ("duster").transform.position.x > 2.5456280000000002) {
+		if (GameObject.Find ("duster").transform.position.x > 2.545628) {
 			if (GameObject.Find ("duster").transform.position.x <= 3.345628) {
-				if (GameObject.Find ("duster").transform.position.y > 0.29536340000000005) {
+				if (GameObject.Find ("duster").transform.position.y > 0.2953634) {
 					if (GameObject.Find ("duster").transform.position.y < 1.2953634) {
 						// Hides the duster hint on first contact and keeps the dusting loop
 						// playing while the duster is inside the zone.
@@ -236,7 +236,7 @@ public class LivingScript : MonoBehaviour {
 		// Wall 5 zone: x in (0.869285, 1.669285], y in (0.64847, 1.64847).
 		if (GameObject.Find ("duster").transform.position.x > 0.869285) {
 			if (GameObject.Find ("duster").transform.position.x <= 1.669285) {
-				if (GameObject.Find ("duster").transform.position.y > 0.6484700000000001) {
+				if (GameObject.Find ("duster").transform.position.y > 0.64847) {
 					if (GameObject.Find ("duster").transform.position.y < 1.64847) {
 						if (iswall5 == false) {
 							((GameObject.Find ("indicator_duster").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
@@ -263,8 +263,8 @@ public class LivingScript : MonoBehaviour {
 		// Wall 4 zone: x in [-1.2348961, -0.4348961], y in (-1.2686949, -0.2686949).
 		if (GameObject.Find ("duster").transform.position.x >= -1.2348961) {
 			if (GameObject.Find ("duster").transform.position.x <= -0.4348961) {
-				if (GameObject.Find ("duster").transform.position.y > -1.2686948999999998) {
-					if (GameObject.Find ("duster").transform.position.y < -0.26869489999999996) {
+				if (GameObject.Find ("duster").transform.position.y > -1.2686949) {
+					if (GameObject.Find ("duster").transform.position.y < -0.2686949) {
 						if (iswall4 == false) {
 							((GameObject.Find ("indicator_duster").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
 							if (GameObject.Find ("sound_dusting").audio.isPlaying == false) {
@@ -289,8 +289,8 @@ public class LivingScript : MonoBehaviour {
 		
 		// Wall 3 zone: x in [-1.881904, -1.081904], y in (0.699286, 1.699286).
 		if (GameObject.Find ("duster").transform.position.x >= -1.881904) {
-			if (GameObject.Find ("duster").transform.position.x <= -1.0819040000000002) {
-				if (GameObject.Find ("duster").transform.position.y > 0.6992860000000001) {
+			if (GameObject.Find ("duster").transform.position.x <= -1.081904) {
+				if (GameObject.Find ("duster").transform.position.y > 0.699286) {
 					if (GameObject.Find ("duster").transform.position.y < 1.699286) {
 						if (iswall3 == false) {
 							((GameObject.Find ("indicator_duster").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
@@ -315,9 +315,9 @@ public class LivingScript : MonoBehaviour {
 		}
 		
 		// Wall 1 zone: x in [-0.2913436, 0.5086564], y in (0.604931, 1.604931).
-		if (GameObject.Find ("duster").transform.position.x >= -0.29134360000000004) {
+		if (GameObject.Find ("duster").transform.position.x >= -0.2913436) {
 			if (GameObject.Find ("duster").transform.position.x <= 0.5086564) {
-				if (GameObject.Find ("duster").transform.position.y > 0.6049310000000001) {
+				if (GameObject.Find ("duster").transform.position.y > 0.604931) {
 					if (GameObject.Find ("duster").transform.position.y < 1.604931) {
 						if (iswall1 == false) {
 							((GameObject.Find ("indicator_duster").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
@@ -344,7 +344,7 @@ public class LivingScript : MonoBehaviour {
 		// Wall 2 zone: x in [-3.079665, -2.279665], y in (0.244372, 1.244372).
 		if (GameObject.Find ("duster").transform.position.x >= -3.079665) {
 			if (GameObject.Find ("duster").transform.position.x <= -2.279665) {
-				if (GameObject.Find ("duster").transform.position.y > 0.24437200000000003) {
+				if (GameObject.Find ("duster").transform.position.y > 0.244372) {
 					if (GameObject.Find ("duster").transform.position.y < 1.244372) {
 						if (iswall2 == false) {
 							((GameObject.Find ("indicator_duster").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
@@ -381,10 +381,10 @@ public class LivingScript : MonoBehaviour {
 		
 		// Water 1 zone: x in [1.04363, 1.84363], y in (-1.0862729, -0.0862729). The mop's flags
 		// and alphas work like the duster's.
-		if (GameObject.Find ("mop").transform.position.x >= 1.0436299999999998) {
+		if (GameObject.Find ("mop").transform.position.x >= 1.04363) {
 			if (GameObject.Find ("mop").transform.position.x <= 1.84363) {
 				if (GameObject.Find ("mop").transform.position.y > -1.0862729) {
-					if (GameObject.Find ("mop").transform.position.y < -0.08627289999999999) {
+					if (GameObject.Find ("mop").transform.position.y < -0.0862729) {
 						if (iswater1 == false) {
 							((GameObject.Find ("indicator_mop").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
 							if (GameObject.Find ("sound_mop").audio.isPlaying == false) {
@@ -409,7 +409,7 @@ public class LivingScript : MonoBehaviour {
 		
 		// Water 2 zone: x in [3.014684, 3.814684], y in (-0.8459004, 0.1540996).
 		if (GameObject.Find ("mop").transform.position.x >= 3.014684) {
-			if (GameObject.Find ("mop").transform.position.x <= 3.8146839999999997) {
+			if (GameObject.Find ("mop").transform.position.x <= 3.814684) {
 				if (GameObject.Find ("mop").transform.position.y > -0.8459004) {
 					if (GameObject.Find ("mop").transform.position.y < 0.1540996) {
 						if (iswater2 == false) {
@@ -447,9 +447,9 @@ public class LivingScript : MonoBehaviour {
 		
 		// Dirt 1 zone: x in [-2.288053, -1.488053], y in (-0.7006161, 0.2993839).
 		if (GameObject.Find ("broom").transform.position.x >= -2.288053) {
-			if (GameObject.Find ("broom").transform.position.x <= -1.4880529999999998) {
+			if (GameObject.Find ("broom").transform.position.x <= -1.488053) {
 				if (GameObject.Find ("broom").transform.position.y > -0.7006161) {
-					if (GameObject.Find ("broom").transform.position.y < 0.29938390000000004) {
+					if (GameObject.Find ("broom").transform.position.y < 0.2993839) {
 						if (isdirt1 == false) {
 							((GameObject.Find ("indicator_broom").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
 							if (GameObject.Find ("sound_brush").audio.isPlaying == false) {
@@ -475,9 +475,9 @@ public class LivingScript : MonoBehaviour {
 				
 		// Dirt 2 zone: x in [0.622092, 1.422092], y in (-1.4705647, -0.4705647).
 		if (GameObject.Find ("broom").transform.position.x >= 0.622092) {
-			if (GameObject.Find ("broom").transform.position.x <= 1.4220920000000001) {
+			if (GameObject.Find ("broom").transform.position.x <= 1.422092) {
 				if (GameObject.Find ("broom").transform.position.y > -1.4705647) {
-					if (GameObject.Find ("broom").transform.position.y < -0.47056469999999995) {
+					if (GameObject.Find ("broom").transform.position.y < -0.4705647) {
 						if (isdirt2 == false) {
 							((GameObject.Find ("indicator_broom").transform).GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
 							if (GameObject.Find ("sound_brush").audio.isPlaying == false) {
@@ -506,7 +506,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin14").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin14").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin14").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin14").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin14").transform.position.y < -0.2826823) {
 						if (isbin14 == false) {
 							// Spark and sound first. Then the item loses DragSpa so it cannot be
 							// dragged out again, punches, and drops to y -1.93554 into the bin.
@@ -529,7 +529,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin15").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin15").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin15").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin15").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin15").transform.position.y < -0.2826823) {
 						if (isbin15 == false) {
 							bin ();
 							
@@ -548,7 +548,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin16").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin16").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin16").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin16").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin16").transform.position.y < -0.2826823) {
 						if (isbin16 == false) {
 							bin ();
 							
@@ -567,7 +567,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin1").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin1").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin1").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin1").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin1").transform.position.y < -0.2826823) {
 						if (isbin1 == false) {
 							bin ();
 							
@@ -586,7 +586,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin2").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin2").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin2").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin2").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin2").transform.position.y < -0.2826823) {
 						if (isbin2 == false) {
 							bin ();
 							
@@ -605,7 +605,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin3").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin3").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin3").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin3").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin3").transform.position.y < -0.2826823) {
 						if (isbin3 == false) {
 							bin ();
 							
@@ -624,7 +624,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin4").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin4").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin4").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin4").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin4").transform.position.y < -0.2826823) {
 						if (isbin4 == false) {
 							bin ();
 							
@@ -643,7 +643,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin5").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin5").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin5").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin5").transform.position.y < 0.11731769999999997) {
+					if (GameObject.Find ("bin5").transform.position.y < 0.1173177) {
 						if (isbin5 == false) {
 							bin ();
 							
@@ -662,7 +662,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin6").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin6").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin6").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin6").transform.position.y < 0.11731769999999997) {
+					if (GameObject.Find ("bin6").transform.position.y < 0.1173177) {
 						if (isbin6 == false) {
 							bin ();
 							
@@ -681,7 +681,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin7").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin7").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin7").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin7").transform.position.y < 0.11731769999999997) {
+					if (GameObject.Find ("bin7").transform.position.y < 0.1173177) {
 						if (isbin7 == false) {
 							bin ();
 							
@@ -700,7 +700,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin8").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin8").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin8").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin8").transform.position.y < 0.11731769999999997) {
+					if (GameObject.Find ("bin8").transform.position.y < 0.1173177) {
 						if (isbin8 == false) {
 							bin ();
 							
@@ -719,7 +719,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin9").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin9").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin9").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin9").transform.position.y < 0.11731769999999997) {
+					if (GameObject.Find ("bin9").transform.position.y < 0.1173177) {
 						if (isbin9 == false) {
 							bin ();
 							
@@ -738,7 +738,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin10").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin10").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin10").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin10").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin10").transform.position.y < -0.2826823) {
 						if (isbin10 == false) {
 							bin ();
 							
@@ -757,7 +757,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin11").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin11").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin11").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin11").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin11").transform.position.y < -0.2826823) {
 						if (isbin11 == false) {
 							bin ();
 							
@@ -776,7 +776,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin12").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin12").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin12").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin12").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin12").transform.position.y < -0.2826823) {
 						if (isbin12 == false) {
 							bin ();
 							
@@ -795,7 +795,7 @@ public class LivingScript : MonoBehaviour {
 		if (GameObject.Find ("bin13").transform.position.x >= -3.119834) {
 			if (GameObject.Find ("bin13").transform.position.x <= -2.919834) {
 				if (GameObject.Find ("bin13").transform.position.y > -1.2826823) {
-					if (GameObject.Find ("bin13").transform.position.y < -0.28268230000000005) {
+					if (GameObject.Find ("bin13").transform.position.y < -0.2826823) {
 						if (isbin13 == false) {
 							bin ();
 							

@@ -222,7 +222,7 @@ private bool isdirt;
 
 		// Mop zone for water1: x from -0.406777 to 0.393223 (0.8 wide), y from -1.1867897 to
 		// 0.3132103 (1.5 tall).
-		if((GameObject.Find ("mop").transform.position.x >=-0.40677728700000004f)&&(GameObject.Find ("mop").transform.position.x <= 0.393222713f))
+		if((GameObject.Find ("mop").transform.position.x >=-0.406777287f)&&(GameObject.Find ("mop").transform.position.x <= 0.393222713f))
 		{
 			if((GameObject.Find ("mop").transform.position.y >-1.1867897f))
 			{
@@ -255,7 +255,7 @@ private bool isdirt;
 		}
 
 		// Mop zone for water2: x from 0.82874 to 1.62874, y from -1.654552 to -0.454552.
-		if((GameObject.Find ("mop").transform.position.x >=0.8287399999999999f)&&(GameObject.Find ("mop").transform.position.x <= 1.62874f))
+		if((GameObject.Find ("mop").transform.position.x >=0.82874f)&&(GameObject.Find ("mop").transform.position.x <= 1.62874f))
 		{
 			if((GameObject.Find ("mop").transform.position.y > -1.654552f))
 			{
@@ -296,7 +296,7 @@ private bool isdirt;
 		}
 
 		// Broom zone for dirt1: x from -1.347958 to -0.547958, y from -0.9456732 to 0.0543268.
-		if((GameObject.Find ("broom").transform.position.x >=-1.3479581999999999f)&&(GameObject.Find ("broom").transform.position.x <= -0.5479582f))
+		if((GameObject.Find ("broom").transform.position.x >=-1.3479582f)&&(GameObject.Find ("broom").transform.position.x <= -0.5479582f))
 		{
 			if((GameObject.Find ("broom").transform.position.y >-0.9456732f))
 			{
@@ -451,7 +451,7 @@ private bool isdirt;
 		{
 			if((GameObject.Find ("bin5").transform.position.y >-1.2826823f))
 			{
-				if((GameObject.Find ("bin5").transform.position.y <0.11731769999999997f) && (isbin5==false))
+				if((GameObject.Find ("bin5").transform.position.y <0.1173177f) && (isbin5==false))
 				{
 					bin();
 					Destroy(GameObject.Find("bin5").GetComponent<DragSpa>());
@@ -471,7 +471,7 @@ private bool isdirt;
 		{
 			if((GameObject.Find ("bin6").transform.position.y >-1.2826823f))
 			{
-				if((GameObject.Find ("bin6").transform.position.y <0.11731769999999997f) && (isbin6==false))
+				if((GameObject.Find ("bin6").transform.position.y <0.1173177f) && (isbin6==false))
 				{
 					bin();
 					Destroy(GameObject.Find("bin6").GetComponent<DragSpa>());
@@ -491,7 +491,7 @@ private bool isdirt;
 		{
 			if((GameObject.Find ("bin7").transform.position.y >-1.2826823f))
 			{
-				if((GameObject.Find ("bin7").transform.position.y <0.11731769999999997f) && (isbin7==false))
+				if((GameObject.Find ("bin7").transform.position.y <0.1173177f) && (isbin7==false))
 				{
 					bin();
 					Destroy(GameObject.Find("bin7").GetComponent<DragSpa>());
@@ -511,7 +511,7 @@ private bool isdirt;
 		{
 			if((GameObject.Find ("bin8").transform.position.y >-1.2826823f))
 			{
-				if((GameObject.Find ("bin8").transform.position.y <0.11731769999999997f) && (isbin8==false))
+				if((GameObject.Find ("bin8").transform.position.y <0.1173177f) && (isbin8==false))
 				{
 					bin();
 					Destroy(GameObject.Find("bin8").GetComponent<DragSpa>());
@@ -531,7 +531,7 @@ private bool isdirt;
 		{
 			if((GameObject.Find ("bin9").transform.position.y >-1.2826823f))
 			{
-				if((GameObject.Find ("bin9").transform.position.y <0.11731769999999997f) && (isbin9==false))
+				if((GameObject.Find ("bin9").transform.position.y <0.1173177f) && (isbin9==false))
 				{
 					bin();
 					Destroy(GameObject.Find("bin9").GetComponent<DragSpa>());
