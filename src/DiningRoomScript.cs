@@ -78,10 +78,10 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		Utils.ZoomInOutModifier(UnityEngine.GameObject.Find("indicator_broom"), 0.5f, 1.1f, 1.1f, 1.1f);
 		Utils.ZoomInOutModifier(UnityEngine.GameObject.Find("indicator_duster"), 0.5f, 1.1f, 1.1f, 1.1f);
 		Utils.ZoomInOutModifier(UnityEngine.GameObject.Find("indicator_mop"), 0.5f, 1.1f, 1.1f, 1.1f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("btn_home"), iTween.Hash(new object[]{"z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong}));
-		iTween.RotateTo(UnityEngine.GameObject.Find("btn_fb"), iTween.Hash(new object[]{"z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong}));
-		iTween.RotateTo(UnityEngine.GameObject.Find("btn_restore"), iTween.Hash(new object[]{"z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong}));
-		iTween.RotateTo(UnityEngine.GameObject.Find("btn_capture"), iTween.Hash(new object[]{"z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("btn_home"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
+		iTween.RotateTo(UnityEngine.GameObject.Find("btn_fb"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
+		iTween.RotateTo(UnityEngine.GameObject.Find("btn_restore"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
+		iTween.RotateTo(UnityEngine.GameObject.Find("btn_capture"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
 		// The button group is stored on GameManager because hint, cross and OndialogComplete hide
 		// and show it through that reference.
 		GameManager.Instance.btns = UnityEngine.GameObject.Find("btns");
@@ -103,7 +103,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 			// Removing DragSpa stops the player from dragging the duster back into a zone while
 			// the tween moves it away.
 			UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("duster").GetComponent<DragSpa>());
-			iTween.MoveTo(UnityEngine.GameObject.Find("duster"), iTween.Hash(new object[]{"x", -5.667412, "speed", 5f}));
+			iTween.MoveTo(UnityEngine.GameObject.Find("duster"), iTween.Hash("x", -5.667412, "speed", 5f));
 			this.iswall = true;
 			UnityEngine.GameObject.Find("stars1").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
 			UnityEngine.GameObject.Find("stars2").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
@@ -178,8 +178,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 			UnityEngine.GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
 			this.sparkles();
 			UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("mop").GetComponent<DragSpa>());
-			iTween.MoveTo(UnityEngine.GameObject.Find("mop"), iTween.Hash(new object[]{"x", -5.667412, "speed", 5f}));
-			iTween.MoveTo(UnityEngine.GameObject.Find("duster"), iTween.Hash(new object[]{"x", -3.18, "speed", 5f}));
+			iTween.MoveTo(UnityEngine.GameObject.Find("mop"), iTween.Hash("x", -5.667412, "speed", 5f));
+			iTween.MoveTo(UnityEngine.GameObject.Find("duster"), iTween.Hash("x", -3.18, "speed", 5f));
 			this.iswater = true;
 		}
 		// The first puddle zone is 0.8 by 1.0, centred near (0.01, -0.96), and tests the mop's
@@ -238,8 +238,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 			UnityEngine.GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
 			this.sparkles();
 			UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("broom").GetComponent<DragSpa>());
-			iTween.MoveTo(UnityEngine.GameObject.Find("broom"), iTween.Hash(new object[]{"x", -5.667412, "speed", 5f}));
-			iTween.MoveTo(UnityEngine.GameObject.Find("mop"), iTween.Hash(new object[]{"x", -3.18, "speed", 5f}));
+			iTween.MoveTo(UnityEngine.GameObject.Find("broom"), iTween.Hash("x", -5.667412, "speed", 5f));
+			iTween.MoveTo(UnityEngine.GameObject.Find("mop"), iTween.Hash("x", -3.18, "speed", 5f));
 			// This latch keeps the block from repeating on every frame.
 			this.isdirt = true;
 		}
@@ -301,11 +301,11 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		// the tool slot.
 		if((((((((((this.isbin1 && this.isbin2) && this.isbin3) && this.isbin4) && this.isbin5) && this.isbin6) && this.isbin7) && this.isbin8) && this.isbin9) && this.isbin10) && this.isbin == false) {
 			UnityEngine.GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
-			iTween.MoveTo(UnityEngine.GameObject.Find("score"), iTween.Hash(new object[]{"y", -0.81, "speed", 5f}));
+			iTween.MoveTo(UnityEngine.GameObject.Find("score"), iTween.Hash("y", -0.81, "speed", 5f));
 			// This latch makes the hand-off run only once, also while the last piece still falls
 			// through the bin's zone.
 			this.isbin = true;
-			iTween.MoveTo(UnityEngine.GameObject.Find("bin_outer"), iTween.Hash(new object[]{"x", -6.08, "speed", 5f}));
+			iTween.MoveTo(UnityEngine.GameObject.Find("bin_outer"), iTween.Hash("x", -6.08, "speed", 5f));
 			UnityEngine.GameObject.Find("bin1").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
 			UnityEngine.GameObject.Find("bin2").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
 			UnityEngine.GameObject.Find("bin3").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
@@ -316,7 +316,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 			UnityEngine.GameObject.Find("bin8").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
 			UnityEngine.GameObject.Find("bin9").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
 			UnityEngine.GameObject.Find("bin10").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			iTween.MoveTo(UnityEngine.GameObject.Find("broom"), iTween.Hash(new object[]{"x", -3.18, "speed", 5f}));
+			iTween.MoveTo(UnityEngine.GameObject.Find("broom"), iTween.Hash("x", -3.18, "speed", 5f));
 		}
 		// The bin mouth is a narrow box: x from -3.12 to -2.92 (0.2 wide) and y from -1.28 to
 		// -0.28. Litter counts only when its pivot is dropped or dragged through this box.
@@ -329,8 +329,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 						// inside the bin.
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin1").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin1"), iTween.Hash(new object[]{"x", 1, "y", 1}));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin1"), iTween.Hash(new object[]{"y", -1.93554, "speed", 5f}));
+						iTween.PunchScale(UnityEngine.GameObject.Find("bin1"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(UnityEngine.GameObject.Find("bin1"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						// From now on the shared counter shows the litter left, for example 10,
 						// then 9, down to 0.
@@ -346,8 +346,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 					if(((UnityEngine.GameObject.Find("bin2").transform.position.y < -0.2826823) && this.isbin2 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin2").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin2"), iTween.Hash(new object[]{"x", 1, "y", 1}));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin2"), iTween.Hash(new object[]{"y", -1.93554, "speed", 5f}));
+						iTween.PunchScale(UnityEngine.GameObject.Find("bin2"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(UnityEngine.GameObject.Find("bin2"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin2 = true;
@@ -361,8 +361,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 					if(((UnityEngine.GameObject.Find("bin3").transform.position.y < -0.2826823) && this.isbin3 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin3").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin3"), iTween.Hash(new object[]{"x", 1, "y", 1}));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin3"), iTween.Hash(new object[]{"y", -1.93554, "speed", 5f}));
+						iTween.PunchScale(UnityEngine.GameObject.Find("bin3"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(UnityEngine.GameObject.Find("bin3"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin3 = true;
@@ -376,8 +376,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 					if(((UnityEngine.GameObject.Find("bin4").transform.position.y < -0.2826823) && this.isbin4 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin4").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin4"), iTween.Hash(new object[]{"x", 1, "y", 1}));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin4"), iTween.Hash(new object[]{"y", -1.93554, "speed", 5f}));
+						iTween.PunchScale(UnityEngine.GameObject.Find("bin4"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(UnityEngine.GameObject.Find("bin4"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin4 = true;
@@ -393,8 +393,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 					if(((UnityEngine.GameObject.Find("bin5").transform.position.y < 0.1173177) && this.isbin5 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin5").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin5"), iTween.Hash(new object[]{"x", 1, "y", 1}));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin5"), iTween.Hash(new object[]{"y", -1.93554, "speed", 5f}));
+						iTween.PunchScale(UnityEngine.GameObject.Find("bin5"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(UnityEngine.GameObject.Find("bin5"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin5 = true;
@@ -408,8 +408,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 					if(((UnityEngine.GameObject.Find("bin6").transform.position.y < 0.1173177) && this.isbin6 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin6").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin6"), iTween.Hash(new object[]{"x", 1, "y", 1}));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin6"), iTween.Hash(new object[]{"y", -1.93554, "speed", 5f}));
+						iTween.PunchScale(UnityEngine.GameObject.Find("bin6"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(UnityEngine.GameObject.Find("bin6"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin6 = true;
@@ -423,8 +423,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 					if(((UnityEngine.GameObject.Find("bin7").transform.position.y < 0.1173177) && this.isbin7 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin7").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin7"), iTween.Hash(new object[]{"x", 1, "y", 1}));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin7"), iTween.Hash(new object[]{"y", -1.93554, "speed", 5f}));
+						iTween.PunchScale(UnityEngine.GameObject.Find("bin7"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(UnityEngine.GameObject.Find("bin7"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin7 = true;
@@ -438,8 +438,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 					if(((UnityEngine.GameObject.Find("bin8").transform.position.y < 0.1173177) && this.isbin8 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin8").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin8"), iTween.Hash(new object[]{"x", 1, "y", 1}));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin8"), iTween.Hash(new object[]{"y", -1.93554, "speed", 5f}));
+						iTween.PunchScale(UnityEngine.GameObject.Find("bin8"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(UnityEngine.GameObject.Find("bin8"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin8 = true;
@@ -453,8 +453,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 					if(((UnityEngine.GameObject.Find("bin9").transform.position.y < 0.1173177) && this.isbin9 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin9").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin9"), iTween.Hash(new object[]{"x", 1, "y", 1}));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin9"), iTween.Hash(new object[]{"y", -1.93554, "speed", 5f}));
+						iTween.PunchScale(UnityEngine.GameObject.Find("bin9"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(UnityEngine.GameObject.Find("bin9"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin9 = true;
@@ -469,8 +469,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 					if(((UnityEngine.GameObject.Find("bin10").transform.position.y < -0.2826823) && this.isbin10 == false)) {
 						this.bin();
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin10").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin10"), iTween.Hash(new object[]{"x", 1, "y", 1}));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin10"), iTween.Hash(new object[]{"y", -1.93554, "speed", 5f}));
+						iTween.PunchScale(UnityEngine.GameObject.Find("bin10"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(UnityEngine.GameObject.Find("bin10"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin10 = true;
@@ -482,7 +482,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		// -3.18, the counter switches to the litter count, and every piece of litter gets a fresh
 		// DragSpa so it can be carried.
 		if((this.things_tap == 0)) {
-			iTween.MoveTo(UnityEngine.GameObject.Find("bin_outer"), iTween.Hash(new object[]{"x", -3.18, "speed", 5f}));
+			iTween.MoveTo(UnityEngine.GameObject.Find("bin_outer"), iTween.Hash("x", -3.18, "speed", 5f));
 			UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 			// All ten flags are cleared so that no litter counts as binned before it is dragged.
 			this.isbin1 = false;
@@ -517,8 +517,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	/// </summary>
 	private void chair1() {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("chair1"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chair1"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("chair1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("chair1"), iTween.Hash("x", 1, "y", 1));
 		// Removing both the button and the collider is what makes each item count exactly once
 		// toward the thirteen.
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair1").GetComponent<tk2dButton>());
@@ -532,8 +532,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	}
 	private void chair2() {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("chair2"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chair2"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("chair2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("chair2"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair2").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair2").GetComponent<UnityEngine.BoxCollider>());
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
@@ -545,8 +545,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	}
 	private void chair3() {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("chair3"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chair3"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("chair3"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("chair3"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair3").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair3").GetComponent<UnityEngine.BoxCollider>());
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
@@ -558,8 +558,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	}
 	private void chair4() {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("chair4"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chair4"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("chair4"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("chair4"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair4").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair4").GetComponent<UnityEngine.BoxCollider>());
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
@@ -571,8 +571,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	}
 	private void lamp1() {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("lamp1"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("lamp1"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("lamp1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("lamp1"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("lamp1").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("lamp1").GetComponent<UnityEngine.BoxCollider>());
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
@@ -584,8 +584,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	}
 	private void lamp2() {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("lamp2"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("lamp2"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("lamp2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("lamp2"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("lamp2").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("lamp2").GetComponent<UnityEngine.BoxCollider>());
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
@@ -601,8 +601,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	private void cup1() {
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("cup1"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("cup1"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("cup1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("cup1"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("cup1").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("cup1").GetComponent<UnityEngine.BoxCollider>());
 		this.things_tap = this.things_tap - 1;
@@ -611,8 +611,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	private void cup2() {
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("cup2"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("cup2"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("cup2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("cup2"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("cup2").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("cup2").GetComponent<UnityEngine.BoxCollider>());
 		this.things_tap = this.things_tap - 1;
@@ -620,8 +620,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	}
 	private void frame1() {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("frame1"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("frame1"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("frame1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("frame1"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame1").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame1").GetComponent<UnityEngine.BoxCollider>());
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
@@ -633,8 +633,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	}
 	private void frame2() {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("frame2"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("frame2"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("frame2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("frame2"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame2").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame2").GetComponent<UnityEngine.BoxCollider>());
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
@@ -646,8 +646,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	}
 	private void frame3() {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("frame3"), iTween.Hash(new object[]{"z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear}));
-		iTween.PunchScale(UnityEngine.GameObject.Find("frame3"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.RotateTo(UnityEngine.GameObject.Find("frame3"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(UnityEngine.GameObject.Find("frame3"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame3").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame3").GetComponent<UnityEngine.BoxCollider>());
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
@@ -664,7 +664,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	private void chandlier1() {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
 		UnityEngine.GameObject.Find("chandlier1").GetComponent<tk2dSprite>().SetSprite(UnityEngine.GameObject.Find("chandlier1").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("Dinning_Screen_Setting7_7"));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chandlier1"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.PunchScale(UnityEngine.GameObject.Find("chandlier1"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chandlier1").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chandlier1").GetComponent<UnityEngine.BoxCollider>());
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
@@ -678,7 +678,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
 		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
 		UnityEngine.GameObject.Find("chandlier2").GetComponent<tk2dSprite>().SetSprite(UnityEngine.GameObject.Find("chandlier2").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("Dinning_Screen_Setting7_7"));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chandlier2"), iTween.Hash(new object[]{"x", 1, "y", 1}));
+		iTween.PunchScale(UnityEngine.GameObject.Find("chandlier2"), iTween.Hash("x", 1, "y", 1));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chandlier2").GetComponent<tk2dButton>());
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chandlier2").GetComponent<UnityEngine.BoxCollider>());
 		UnityEngine.GameObject.Find("spark_chandlier2").GetComponent<UnityEngine.ParticleSystem>();
@@ -739,13 +739,13 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		UnityEngine.GameObject.Find("btnpress").audio.Play();
 		// iTween is given both speed and time here. Speed takes priority, so the frame moves at 8
 		// units per second.
-		iTween.MoveTo(UnityEngine.GameObject.Find("frame"), iTween.Hash(new object[]{"x", 0.58f, "speed", 8f, "time", 0.5f}));
+		iTween.MoveTo(UnityEngine.GameObject.Find("frame"), iTween.Hash("x", 0.58f, "speed", 8f, "time", 0.5f));
 		// This short 0.1 second tween exists for its completion callback. OnfinalComplete is sent
 		// to this object once the move ends.
-		iTween.MoveTo(UnityEngine.GameObject.Find("move"), iTween.Hash(new object[]{"y", -8f, "time", 0.1f, "easeType", iTween.EaseType.linear, "oncomplete", "OnfinalComplete", "oncompletetarget", this.transform.gameObject}));
-		iTween.MoveTo(UnityEngine.GameObject.Find("btns"), iTween.Hash(new object[]{"y", -8f, "time", 0.5f, "easeType", iTween.EaseType.linear}));
+		iTween.MoveTo(UnityEngine.GameObject.Find("move"), iTween.Hash("y", -8f, "time", 0.1f, "easeType", iTween.EaseType.linear, "oncomplete", "OnfinalComplete", "oncompletetarget", this.transform.gameObject));
+		iTween.MoveTo(UnityEngine.GameObject.Find("btns"), iTween.Hash("y", -8f, "time", 0.5f, "easeType", iTween.EaseType.linear));
 		// The sharing buttons slide in to x -4.9 as the play buttons drop away.
-		iTween.MoveTo(UnityEngine.GameObject.Find("fb_btns"), iTween.Hash(new object[]{"x", -4.9, "speed", 5f}));
+		iTween.MoveTo(UnityEngine.GameObject.Find("fb_btns"), iTween.Hash("x", -4.9, "speed", 5f));
 	}
 	/// <summary>
 	/// Opens the screenshot panel. The play buttons are deactivated so they cannot be tapped
@@ -754,7 +754,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	private void hint() {
 		GameManager.Instance.btns.SetActive(false);
 		UnityEngine.GameObject.Find("btnpress").audio.Play();
-		iTween.MoveTo(UnityEngine.GameObject.Find("screenshot"), iTween.Hash(new object[]{"x", -0.03, "speed", 5f}));
+		iTween.MoveTo(UnityEngine.GameObject.Find("screenshot"), iTween.Hash("x", -0.03, "speed", 5f));
 	}
 	/// <summary>
 	/// Closes the screenshot panel by moving it to x 10.003, off screen, and brings the buttons
@@ -763,7 +763,7 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	private void cross() {
 		GameManager.Instance.btns.SetActive(true);
 		UnityEngine.GameObject.Find("btnpress").audio.Play();
-		iTween.MoveTo(UnityEngine.GameObject.Find("screenshot"), iTween.Hash(new object[]{"x", 10.003, "speed", 5f}));
+		iTween.MoveTo(UnityEngine.GameObject.Find("screenshot"), iTween.Hash("x", 10.003, "speed", 5f));
 	}
 	/// <summary>
 	/// Camera flash: a full white overlay for half a second, then capture. The capture is requested
