@@ -1,10 +1,12 @@
+using UnityEngine;
+
 /// <summary>
 /// Scene controller for the dining room. Progress lives in the bool flags and alpha fields below,
 /// and Update polls tool and litter positions every frame instead of using colliders. The stages
 /// hand off in order: litter into the bin, then broom, then mop, then duster, with each stage's
 /// completion block sliding the next tool into view.
 /// </summary>
-public class DiningRoomScript : UnityEngine.MonoBehaviour {
+public class DiningRoomScript : MonoBehaviour {
 	private int things_tap;
 	private int things_bin;
 	private bool isbin1;
@@ -73,72 +75,72 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		this.alpha_foot = 1f;
 		// The same text mesh shows the tap count first and the bin count later. Update and the tap
 		// handlers both write to it, so the most recent write decides which count is shown.
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
-		Utils.ZoomInOutModifier(UnityEngine.GameObject.Find("indicator"), 0.5f, 1.1f, 1.1f, 1.1f);
-		Utils.ZoomInOutModifier(UnityEngine.GameObject.Find("indicator_broom"), 0.5f, 1.1f, 1.1f, 1.1f);
-		Utils.ZoomInOutModifier(UnityEngine.GameObject.Find("indicator_duster"), 0.5f, 1.1f, 1.1f, 1.1f);
-		Utils.ZoomInOutModifier(UnityEngine.GameObject.Find("indicator_mop"), 0.5f, 1.1f, 1.1f, 1.1f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("btn_home"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
-		iTween.RotateTo(UnityEngine.GameObject.Find("btn_fb"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
-		iTween.RotateTo(UnityEngine.GameObject.Find("btn_restore"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
-		iTween.RotateTo(UnityEngine.GameObject.Find("btn_capture"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		Utils.ZoomInOutModifier(GameObject.Find("indicator"), 0.5f, 1.1f, 1.1f, 1.1f);
+		Utils.ZoomInOutModifier(GameObject.Find("indicator_broom"), 0.5f, 1.1f, 1.1f, 1.1f);
+		Utils.ZoomInOutModifier(GameObject.Find("indicator_duster"), 0.5f, 1.1f, 1.1f, 1.1f);
+		Utils.ZoomInOutModifier(GameObject.Find("indicator_mop"), 0.5f, 1.1f, 1.1f, 1.1f);
+		iTween.RotateTo(GameObject.Find("btn_home"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
+		iTween.RotateTo(GameObject.Find("btn_fb"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
+		iTween.RotateTo(GameObject.Find("btn_restore"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
+		iTween.RotateTo(GameObject.Find("btn_capture"), iTween.Hash("z", 10, "speed", 35f, "time", 2f, "loopType", iTween.LoopType.pingPong));
 		// The button group is stored on GameManager because hint, cross and OndialogComplete hide
 		// and show it through that reference.
-		GameManager.Instance.btns = UnityEngine.GameObject.Find("btns");
+		GameManager.Instance.btns = GameObject.Find("btns");
 	}
 	private void Update() {
 		// Holding the Android back key leaves for scene 0. The in-game music object is destroyed
 		// first so it does not keep playing over the menu.
-		if((UnityEngine.Application.platform == UnityEngine.RuntimePlatform.Android) && UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape)) {
-			UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("in_game_sound"));
-			UnityEngine.Application.LoadLevel(0);
+		if((Application.platform == RuntimePlatform.Android) && Input.GetKey(KeyCode.Escape)) {
+			Object.Destroy(GameObject.Find("in_game_sound"));
+			Application.LoadLevel(0);
 		}
 		// This block runs once because iswall is set inside it, even though both wall flags stay
 		// true. This is the last cleaning stage: the duster is parked off screen at x -5.667, the
 		// next button starts pulsing, and the six star sprites are made opaque.
 		if(((this.iswall1 && this.iswall2) && this.iswall == false)) {
-			UnityEngine.GameObject.Find("sound_dusting").audio.Stop();
-			Utils.ZoomInOutModifier(UnityEngine.GameObject.Find("nxtbtn"), 0.5f, 1.1f, 1.1f, 1.1f);
+			GameObject.Find("sound_dusting").audio.Stop();
+			Utils.ZoomInOutModifier(GameObject.Find("nxtbtn"), 0.5f, 1.1f, 1.1f, 1.1f);
 			this.sparkles();
 			// Removing DragSpa stops the player from dragging the duster back into a zone while
 			// the tween moves it away.
-			UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("duster").GetComponent<DragSpa>());
-			iTween.MoveTo(UnityEngine.GameObject.Find("duster"), iTween.Hash("x", -5.667412, "speed", 5f));
+			Object.Destroy(GameObject.Find("duster").GetComponent<DragSpa>());
+			iTween.MoveTo(GameObject.Find("duster"), iTween.Hash("x", -5.667412, "speed", 5f));
 			this.iswall = true;
-			UnityEngine.GameObject.Find("stars1").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
-			UnityEngine.GameObject.Find("stars2").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
-			UnityEngine.GameObject.Find("stars3").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
-			UnityEngine.GameObject.Find("stars4").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
-			UnityEngine.GameObject.Find("stars5").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
-			UnityEngine.GameObject.Find("stars6").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
+			GameObject.Find("stars1").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
+			GameObject.Find("stars2").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
+			GameObject.Find("stars3").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
+			GameObject.Find("stars4").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
+			GameObject.Find("stars5").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
+			GameObject.Find("stars6").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		}
 		// The first wall zone is a box 0.8 wide and 1.0 tall, centred near (2.89, 0.63). Only the
 		// duster's pivot position is tested, not its bounds.
-		if((UnityEngine.GameObject.Find("duster").transform.position.x >= 2.490156)) {
-			if((UnityEngine.GameObject.Find("duster").transform.position.x <= 3.290156)) {
-				if((UnityEngine.GameObject.Find("duster").transform.position.y > 0.1292444)) {
-					if(((UnityEngine.GameObject.Find("duster").transform.position.y < 1.1292444) && this.iswall1 == false)) {
+		if((GameObject.Find("duster").transform.position.x >= 2.490156)) {
+			if((GameObject.Find("duster").transform.position.x <= 3.290156)) {
+				if((GameObject.Find("duster").transform.position.y > 0.1292444)) {
+					if(((GameObject.Find("duster").transform.position.y < 1.1292444) && this.iswall1 == false)) {
 						// Hiding the hint indicator on the first frame of contact means it
 						// disappears as soon as the player finds the right spot.
-						UnityEngine.GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-						if(UnityEngine.GameObject.Find("sound_dusting").audio.isPlaying == false) {
-							UnityEngine.GameObject.Find("sound_dusting").audio.Play();
+						GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+						if(GameObject.Find("sound_dusting").audio.isPlaying == false) {
+							GameObject.Find("sound_dusting").audio.Play();
 						}
 						// The test uses >= 0, so the last step can take alpha slightly below zero,
 						// for example 0.004 to -0.004. The <= 0 check below still catches this,
 						// and the iswall1 guard stops further steps.
 						if((this.alpha_wall1 >= 0f)) {
 							this.alpha_wall1 -= 0.008f;
-							UnityEngine.GameObject.Find("wall1").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, this.alpha_wall1);
+							GameObject.Find("wall1").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.alpha_wall1);
 							if((this.alpha_wall1 <= 0f)) {
-								UnityEngine.GameObject.Find("sound_dusting").audio.Stop();
+								GameObject.Find("sound_dusting").audio.Stop();
 								// This lookup's result is discarded; only the two calls after it
 								// have an effect.
-								UnityEngine.GameObject.Find("spark_duster").GetComponent<UnityEngine.ParticleSystem>();
+								GameObject.Find("spark_duster").GetComponent<ParticleSystem>();
 								// A sorting order of 100 draws the particles above the tk2d room
 								// sprites.
-								UnityEngine.GameObject.Find("spark_duster").renderer.sortingOrder = 100;
-								UnityEngine.GameObject.Find("spark_duster").GetComponent<UnityEngine.ParticleSystem>().Play();
+								GameObject.Find("spark_duster").renderer.sortingOrder = 100;
+								GameObject.Find("spark_duster").GetComponent<ParticleSystem>().Play();
 								this.iswall1 = true;
 							}
 						}
@@ -148,22 +150,22 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		}
 		// The second wall zone is the same size, centred near (-1.79, 0.75). Both wall zones share
 		// one dusting sound and one spark emitter.
-		if((UnityEngine.GameObject.Find("duster").transform.position.x >= -2.192649)) {
-			if((UnityEngine.GameObject.Find("duster").transform.position.x <= -1.392649)) {
-				if((UnityEngine.GameObject.Find("duster").transform.position.y > 0.245347)) {
-					if(((UnityEngine.GameObject.Find("duster").transform.position.y < 1.245347) && this.iswall2 == false)) {
-						UnityEngine.GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-						if(UnityEngine.GameObject.Find("sound_dusting").audio.isPlaying == false) {
-							UnityEngine.GameObject.Find("sound_dusting").audio.Play();
+		if((GameObject.Find("duster").transform.position.x >= -2.192649)) {
+			if((GameObject.Find("duster").transform.position.x <= -1.392649)) {
+				if((GameObject.Find("duster").transform.position.y > 0.245347)) {
+					if(((GameObject.Find("duster").transform.position.y < 1.245347) && this.iswall2 == false)) {
+						GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+						if(GameObject.Find("sound_dusting").audio.isPlaying == false) {
+							GameObject.Find("sound_dusting").audio.Play();
 						}
 						if((this.alpha_wall2 >= 0f)) {
 							this.alpha_wall2 -= 0.008f;
-							UnityEngine.GameObject.Find("wall2").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, this.alpha_wall2);
+							GameObject.Find("wall2").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.alpha_wall2);
 							if((this.alpha_wall2 <= 0f)) {
-								UnityEngine.GameObject.Find("sound_dusting").audio.Stop();
-								UnityEngine.GameObject.Find("spark_duster").GetComponent<UnityEngine.ParticleSystem>();
-								UnityEngine.GameObject.Find("spark_duster").renderer.sortingOrder = 100;
-								UnityEngine.GameObject.Find("spark_duster").GetComponent<UnityEngine.ParticleSystem>().Play();
+								GameObject.Find("sound_dusting").audio.Stop();
+								GameObject.Find("spark_duster").GetComponent<ParticleSystem>();
+								GameObject.Find("spark_duster").renderer.sortingOrder = 100;
+								GameObject.Find("spark_duster").GetComponent<ParticleSystem>().Play();
 								this.iswall2 = true;
 							}
 						}
@@ -175,31 +177,31 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		// slides in to x -3.18 (the shared tool slot), and the duster hint is made visible for the
 		// next stage.
 		if(((this.iswater1 && this.iswater2) && this.iswater == false)) {
-			UnityEngine.GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
+			GameObject.Find("indicator_duster").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			this.sparkles();
-			UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("mop").GetComponent<DragSpa>());
-			iTween.MoveTo(UnityEngine.GameObject.Find("mop"), iTween.Hash("x", -5.667412, "speed", 5f));
-			iTween.MoveTo(UnityEngine.GameObject.Find("duster"), iTween.Hash("x", -3.18, "speed", 5f));
+			Object.Destroy(GameObject.Find("mop").GetComponent<DragSpa>());
+			iTween.MoveTo(GameObject.Find("mop"), iTween.Hash("x", -5.667412, "speed", 5f));
+			iTween.MoveTo(GameObject.Find("duster"), iTween.Hash("x", -3.18, "speed", 5f));
 			this.iswater = true;
 		}
 		// The first puddle zone is 0.8 by 1.0, centred near (0.01, -0.96), and tests the mop's
 		// pivot position.
-		if((UnityEngine.GameObject.Find("mop").transform.position.x >= -0.38521787)) {
-			if((UnityEngine.GameObject.Find("mop").transform.position.x <= 0.41478213)) {
-				if((UnityEngine.GameObject.Find("mop").transform.position.y > -1.4572272)) {
-					if(((UnityEngine.GameObject.Find("mop").transform.position.y < -0.4572272) && this.iswater1 == false)) {
-						UnityEngine.GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-						if(UnityEngine.GameObject.Find("sound_mop").audio.isPlaying == false) {
-							UnityEngine.GameObject.Find("sound_mop").audio.Play();
+		if((GameObject.Find("mop").transform.position.x >= -0.38521787)) {
+			if((GameObject.Find("mop").transform.position.x <= 0.41478213)) {
+				if((GameObject.Find("mop").transform.position.y > -1.4572272)) {
+					if(((GameObject.Find("mop").transform.position.y < -0.4572272) && this.iswater1 == false)) {
+						GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+						if(GameObject.Find("sound_mop").audio.isPlaying == false) {
+							GameObject.Find("sound_mop").audio.Play();
 						}
 						if((this.alpha_water1 >= 0f)) {
 							this.alpha_water1 -= 0.008f;
-							UnityEngine.GameObject.Find("water1").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, this.alpha_water1);
+							GameObject.Find("water1").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.alpha_water1);
 							if((this.alpha_water1 <= 0f)) {
-								UnityEngine.GameObject.Find("spark_mop").GetComponent<UnityEngine.ParticleSystem>();
-								UnityEngine.GameObject.Find("spark_mop").renderer.sortingOrder = 100;
-								UnityEngine.GameObject.Find("spark_mop").GetComponent<UnityEngine.ParticleSystem>().Play();
-								UnityEngine.GameObject.Find("sound_mop").audio.Stop();
+								GameObject.Find("spark_mop").GetComponent<ParticleSystem>();
+								GameObject.Find("spark_mop").renderer.sortingOrder = 100;
+								GameObject.Find("spark_mop").GetComponent<ParticleSystem>().Play();
+								GameObject.Find("sound_mop").audio.Stop();
 								this.iswater1 = true;
 							}
 						}
@@ -209,22 +211,22 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		}
 		// The second puddle zone is centred near (3.07, -0.94) and uses the same spark and sound
 		// objects as the first.
-		if((UnityEngine.GameObject.Find("mop").transform.position.x >= 2.67215)) {
-			if((UnityEngine.GameObject.Find("mop").transform.position.x <= 3.47215)) {
-				if((UnityEngine.GameObject.Find("mop").transform.position.y > -1.4378768)) {
-					if(((UnityEngine.GameObject.Find("mop").transform.position.y < -0.4378768) && this.iswater2 == false)) {
-						UnityEngine.GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-						if(UnityEngine.GameObject.Find("sound_mop").audio.isPlaying == false) {
-							UnityEngine.GameObject.Find("sound_mop").audio.Play();
+		if((GameObject.Find("mop").transform.position.x >= 2.67215)) {
+			if((GameObject.Find("mop").transform.position.x <= 3.47215)) {
+				if((GameObject.Find("mop").transform.position.y > -1.4378768)) {
+					if(((GameObject.Find("mop").transform.position.y < -0.4378768) && this.iswater2 == false)) {
+						GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+						if(GameObject.Find("sound_mop").audio.isPlaying == false) {
+							GameObject.Find("sound_mop").audio.Play();
 						}
 						if((this.alpha_water2 >= 0f)) {
 							this.alpha_water2 -= 0.008f;
-							UnityEngine.GameObject.Find("water2").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, this.alpha_water2);
+							GameObject.Find("water2").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.alpha_water2);
 							if((this.alpha_water2 <= 0f)) {
-								UnityEngine.GameObject.Find("spark_mop").GetComponent<UnityEngine.ParticleSystem>();
-								UnityEngine.GameObject.Find("spark_mop").renderer.sortingOrder = 100;
-								UnityEngine.GameObject.Find("spark_mop").GetComponent<UnityEngine.ParticleSystem>().Play();
-								UnityEngine.GameObject.Find("sound_mop").audio.Stop();
+								GameObject.Find("spark_mop").GetComponent<ParticleSystem>();
+								GameObject.Find("spark_mop").renderer.sortingOrder = 100;
+								GameObject.Find("spark_mop").GetComponent<ParticleSystem>().Play();
+								GameObject.Find("sound_mop").audio.Stop();
 								this.iswater2 = true;
 							}
 						}
@@ -235,34 +237,34 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		// The mop hint becomes visible here, the broom leaves to x -5.667, and the mop takes the x
 		// -3.18 slot.
 		if((this.isdirt1 && this.isdirt2) && this.isdirt == false) {
-			UnityEngine.GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
+			GameObject.Find("indicator_mop").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			this.sparkles();
-			UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("broom").GetComponent<DragSpa>());
-			iTween.MoveTo(UnityEngine.GameObject.Find("broom"), iTween.Hash("x", -5.667412, "speed", 5f));
-			iTween.MoveTo(UnityEngine.GameObject.Find("mop"), iTween.Hash("x", -3.18, "speed", 5f));
+			Object.Destroy(GameObject.Find("broom").GetComponent<DragSpa>());
+			iTween.MoveTo(GameObject.Find("broom"), iTween.Hash("x", -5.667412, "speed", 5f));
+			iTween.MoveTo(GameObject.Find("mop"), iTween.Hash("x", -3.18, "speed", 5f));
 			// This latch keeps the block from repeating on every frame.
 			this.isdirt = true;
 		}
 		// The first dirt zone is centred near (-0.89, -0.71). Each frame in this zone fades both
 		// the dirt patch and the shared footprints.
-		if((UnityEngine.GameObject.Find("broom").transform.position.x >= -1.2936474)) {
-			if((UnityEngine.GameObject.Find("broom").transform.position.x <= -0.4936474)) {
-				if((UnityEngine.GameObject.Find("broom").transform.position.y > -1.207808)) {
-					if(((UnityEngine.GameObject.Find("broom").transform.position.y < -0.207808) && this.isdirt1 == false)) {
-						UnityEngine.GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-						if(UnityEngine.GameObject.Find("sound_brush").audio.isPlaying == false) {
-							UnityEngine.GameObject.Find("sound_brush").audio.Play();
+		if((GameObject.Find("broom").transform.position.x >= -1.2936474)) {
+			if((GameObject.Find("broom").transform.position.x <= -0.4936474)) {
+				if((GameObject.Find("broom").transform.position.y > -1.207808)) {
+					if(((GameObject.Find("broom").transform.position.y < -0.207808) && this.isdirt1 == false)) {
+						GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+						if(GameObject.Find("sound_brush").audio.isPlaying == false) {
+							GameObject.Find("sound_brush").audio.Play();
 						}
 						if((this.alpha_dirt1 >= 0f)) {
 							this.alpha_dirt1 -= 0.008f;
 							this.alpha_foot -= 0.008f;
-							UnityEngine.GameObject.Find("footprints").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, this.alpha_foot);
-							UnityEngine.GameObject.Find("dirt1").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, this.alpha_dirt1);
+							GameObject.Find("footprints").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.alpha_foot);
+							GameObject.Find("dirt1").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.alpha_dirt1);
 							if((this.alpha_dirt1 <= 0f)) {
-								UnityEngine.GameObject.Find("sound_brush").audio.Stop();
-								UnityEngine.GameObject.Find("spark_broom").GetComponent<UnityEngine.ParticleSystem>();
-								UnityEngine.GameObject.Find("spark_broom").renderer.sortingOrder = 100;
-								UnityEngine.GameObject.Find("spark_broom").GetComponent<UnityEngine.ParticleSystem>().Play();
+								GameObject.Find("sound_brush").audio.Stop();
+								GameObject.Find("spark_broom").GetComponent<ParticleSystem>();
+								GameObject.Find("spark_broom").renderer.sortingOrder = 100;
+								GameObject.Find("spark_broom").GetComponent<ParticleSystem>().Play();
 								this.isdirt1 = true;
 							}
 						}
@@ -271,24 +273,24 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 			}
 		}
 		// The second dirt zone is centred near (1.09, -0.77).
-		if((UnityEngine.GameObject.Find("broom").transform.position.x >= 0.68589)) {
-			if((UnityEngine.GameObject.Find("broom").transform.position.x <= 1.48589)) {
-				if((UnityEngine.GameObject.Find("broom").transform.position.y > -1.2651312)) {
-					if(((UnityEngine.GameObject.Find("broom").transform.position.y < -0.2651312) && this.isdirt2 == false)) {
-						UnityEngine.GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-						if(UnityEngine.GameObject.Find("sound_brush").audio.isPlaying == false) {
-							UnityEngine.GameObject.Find("sound_brush").audio.Play();
+		if((GameObject.Find("broom").transform.position.x >= 0.68589)) {
+			if((GameObject.Find("broom").transform.position.x <= 1.48589)) {
+				if((GameObject.Find("broom").transform.position.y > -1.2651312)) {
+					if(((GameObject.Find("broom").transform.position.y < -0.2651312) && this.isdirt2 == false)) {
+						GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+						if(GameObject.Find("sound_brush").audio.isPlaying == false) {
+							GameObject.Find("sound_brush").audio.Play();
 						}
 						if((this.alpha_dirt2 >= 0f)) {
 							this.alpha_dirt2 -= 0.008f;
 							this.alpha_foot -= 0.008f;
-							UnityEngine.GameObject.Find("footprints").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, this.alpha_foot);
-							UnityEngine.GameObject.Find("dirt2").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, this.alpha_dirt2);
+							GameObject.Find("footprints").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.alpha_foot);
+							GameObject.Find("dirt2").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, this.alpha_dirt2);
 							if((this.alpha_dirt2 <= 0f)) {
-								UnityEngine.GameObject.Find("spark_broom").GetComponent<UnityEngine.ParticleSystem>();
-								UnityEngine.GameObject.Find("spark_broom").renderer.sortingOrder = 100;
-								UnityEngine.GameObject.Find("spark_broom").GetComponent<UnityEngine.ParticleSystem>().Play();
-								UnityEngine.GameObject.Find("sound_brush").audio.Stop();
+								GameObject.Find("spark_broom").GetComponent<ParticleSystem>();
+								GameObject.Find("spark_broom").renderer.sortingOrder = 100;
+								GameObject.Find("spark_broom").GetComponent<ParticleSystem>().Play();
+								GameObject.Find("sound_brush").audio.Stop();
 								this.isdirt2 = true;
 							}
 						}
@@ -300,179 +302,179 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		// slides off to x -6.08, the litter sprites are made transparent, and the broom moves into
 		// the tool slot.
 		if((((((((((this.isbin1 && this.isbin2) && this.isbin3) && this.isbin4) && this.isbin5) && this.isbin6) && this.isbin7) && this.isbin8) && this.isbin9) && this.isbin10) && this.isbin == false) {
-			UnityEngine.GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
-			iTween.MoveTo(UnityEngine.GameObject.Find("score"), iTween.Hash("y", -0.81, "speed", 5f));
+			GameObject.Find("indicator_broom").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
+			iTween.MoveTo(GameObject.Find("score"), iTween.Hash("y", -0.81, "speed", 5f));
 			// This latch makes the hand-off run only once, also while the last piece still falls
 			// through the bin's zone.
 			this.isbin = true;
-			iTween.MoveTo(UnityEngine.GameObject.Find("bin_outer"), iTween.Hash("x", -6.08, "speed", 5f));
-			UnityEngine.GameObject.Find("bin1").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			UnityEngine.GameObject.Find("bin2").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			UnityEngine.GameObject.Find("bin3").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			UnityEngine.GameObject.Find("bin4").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			UnityEngine.GameObject.Find("bin5").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			UnityEngine.GameObject.Find("bin6").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			UnityEngine.GameObject.Find("bin7").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			UnityEngine.GameObject.Find("bin8").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			UnityEngine.GameObject.Find("bin9").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			UnityEngine.GameObject.Find("bin10").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-			iTween.MoveTo(UnityEngine.GameObject.Find("broom"), iTween.Hash("x", -3.18, "speed", 5f));
+			iTween.MoveTo(GameObject.Find("bin_outer"), iTween.Hash("x", -6.08, "speed", 5f));
+			GameObject.Find("bin1").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+			GameObject.Find("bin2").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+			GameObject.Find("bin3").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+			GameObject.Find("bin4").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+			GameObject.Find("bin5").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+			GameObject.Find("bin6").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+			GameObject.Find("bin7").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+			GameObject.Find("bin8").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+			GameObject.Find("bin9").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+			GameObject.Find("bin10").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+			iTween.MoveTo(GameObject.Find("broom"), iTween.Hash("x", -3.18, "speed", 5f));
 		}
 		// The bin mouth is a narrow box: x from -3.12 to -2.92 (0.2 wide) and y from -1.28 to
 		// -0.28. Litter counts only when its pivot is dropped or dragged through this box.
-		if((UnityEngine.GameObject.Find("bin1").transform.position.x >= -3.119834)) {
-			if((UnityEngine.GameObject.Find("bin1").transform.position.x <= -2.919834)) {
-				if((UnityEngine.GameObject.Find("bin1").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin1").transform.position.y < -0.2826823) && this.isbin1 == false)) {
+		if((GameObject.Find("bin1").transform.position.x >= -3.119834)) {
+			if((GameObject.Find("bin1").transform.position.x <= -2.919834)) {
+				if((GameObject.Find("bin1").transform.position.y > -1.2826823)) {
+					if(((GameObject.Find("bin1").transform.position.y < -0.2826823) && this.isbin1 == false)) {
 						// Each piece of litter is accepted once, through its isbin flag. Its drag
 						// component is removed, it gets a punch, and it is tweened down to y -1.94
 						// inside the bin.
 						this.bin();
-						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin1").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin1"), iTween.Hash("x", 1, "y", 1));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin1"), iTween.Hash("y", -1.93554, "speed", 5f));
+						Object.Destroy(GameObject.Find("bin1").GetComponent<DragSpa>());
+						iTween.PunchScale(GameObject.Find("bin1"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(GameObject.Find("bin1"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
 						// From now on the shared counter shows the litter left, for example 10,
 						// then 9, down to 0.
-						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+						GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin1 = true;
 					}
 				}
 			}
 		}
-		if((UnityEngine.GameObject.Find("bin2").transform.position.x >= -3.119834)) {
-			if((UnityEngine.GameObject.Find("bin2").transform.position.x <= -2.919834)) {
-				if((UnityEngine.GameObject.Find("bin2").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin2").transform.position.y < -0.2826823) && this.isbin2 == false)) {
+		if((GameObject.Find("bin2").transform.position.x >= -3.119834)) {
+			if((GameObject.Find("bin2").transform.position.x <= -2.919834)) {
+				if((GameObject.Find("bin2").transform.position.y > -1.2826823)) {
+					if(((GameObject.Find("bin2").transform.position.y < -0.2826823) && this.isbin2 == false)) {
 						this.bin();
-						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin2").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin2"), iTween.Hash("x", 1, "y", 1));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin2"), iTween.Hash("y", -1.93554, "speed", 5f));
+						Object.Destroy(GameObject.Find("bin2").GetComponent<DragSpa>());
+						iTween.PunchScale(GameObject.Find("bin2"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(GameObject.Find("bin2"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
-						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+						GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin2 = true;
 					}
 				}
 			}
 		}
-		if((UnityEngine.GameObject.Find("bin3").transform.position.x >= -3.119834)) {
-			if((UnityEngine.GameObject.Find("bin3").transform.position.x <= -2.919834)) {
-				if((UnityEngine.GameObject.Find("bin3").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin3").transform.position.y < -0.2826823) && this.isbin3 == false)) {
+		if((GameObject.Find("bin3").transform.position.x >= -3.119834)) {
+			if((GameObject.Find("bin3").transform.position.x <= -2.919834)) {
+				if((GameObject.Find("bin3").transform.position.y > -1.2826823)) {
+					if(((GameObject.Find("bin3").transform.position.y < -0.2826823) && this.isbin3 == false)) {
 						this.bin();
-						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin3").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin3"), iTween.Hash("x", 1, "y", 1));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin3"), iTween.Hash("y", -1.93554, "speed", 5f));
+						Object.Destroy(GameObject.Find("bin3").GetComponent<DragSpa>());
+						iTween.PunchScale(GameObject.Find("bin3"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(GameObject.Find("bin3"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
-						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+						GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin3 = true;
 					}
 				}
 			}
 		}
-		if((UnityEngine.GameObject.Find("bin4").transform.position.x >= -3.119834)) {
-			if((UnityEngine.GameObject.Find("bin4").transform.position.x <= -2.919834)) {
-				if((UnityEngine.GameObject.Find("bin4").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin4").transform.position.y < -0.2826823) && this.isbin4 == false)) {
+		if((GameObject.Find("bin4").transform.position.x >= -3.119834)) {
+			if((GameObject.Find("bin4").transform.position.x <= -2.919834)) {
+				if((GameObject.Find("bin4").transform.position.y > -1.2826823)) {
+					if(((GameObject.Find("bin4").transform.position.y < -0.2826823) && this.isbin4 == false)) {
 						this.bin();
-						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin4").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin4"), iTween.Hash("x", 1, "y", 1));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin4"), iTween.Hash("y", -1.93554, "speed", 5f));
+						Object.Destroy(GameObject.Find("bin4").GetComponent<DragSpa>());
+						iTween.PunchScale(GameObject.Find("bin4"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(GameObject.Find("bin4"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
-						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+						GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin4 = true;
 					}
 				}
 			}
 		}
-		if((UnityEngine.GameObject.Find("bin5").transform.position.x >= -3.119834)) {
-			if((UnityEngine.GameObject.Find("bin5").transform.position.x <= -2.919834)) {
-				if((UnityEngine.GameObject.Find("bin5").transform.position.y > -1.2826823)) {
+		if((GameObject.Find("bin5").transform.position.x >= -3.119834)) {
+			if((GameObject.Find("bin5").transform.position.x <= -2.919834)) {
+				if((GameObject.Find("bin5").transform.position.y > -1.2826823)) {
 					// Bins 5 to 8 use a taller catch box that reaches up to y 0.117 instead of
 					// -0.28, which accepts these four pieces from higher up.
-					if(((UnityEngine.GameObject.Find("bin5").transform.position.y < 0.1173177) && this.isbin5 == false)) {
+					if(((GameObject.Find("bin5").transform.position.y < 0.1173177) && this.isbin5 == false)) {
 						this.bin();
-						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin5").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin5"), iTween.Hash("x", 1, "y", 1));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin5"), iTween.Hash("y", -1.93554, "speed", 5f));
+						Object.Destroy(GameObject.Find("bin5").GetComponent<DragSpa>());
+						iTween.PunchScale(GameObject.Find("bin5"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(GameObject.Find("bin5"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
-						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+						GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin5 = true;
 					}
 				}
 			}
 		}
-		if((UnityEngine.GameObject.Find("bin6").transform.position.x >= -3.119834)) {
-			if((UnityEngine.GameObject.Find("bin6").transform.position.x <= -2.919834)) {
-				if((UnityEngine.GameObject.Find("bin6").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin6").transform.position.y < 0.1173177) && this.isbin6 == false)) {
+		if((GameObject.Find("bin6").transform.position.x >= -3.119834)) {
+			if((GameObject.Find("bin6").transform.position.x <= -2.919834)) {
+				if((GameObject.Find("bin6").transform.position.y > -1.2826823)) {
+					if(((GameObject.Find("bin6").transform.position.y < 0.1173177) && this.isbin6 == false)) {
 						this.bin();
-						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin6").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin6"), iTween.Hash("x", 1, "y", 1));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin6"), iTween.Hash("y", -1.93554, "speed", 5f));
+						Object.Destroy(GameObject.Find("bin6").GetComponent<DragSpa>());
+						iTween.PunchScale(GameObject.Find("bin6"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(GameObject.Find("bin6"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
-						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+						GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin6 = true;
 					}
 				}
 			}
 		}
-		if((UnityEngine.GameObject.Find("bin7").transform.position.x >= -3.119834)) {
-			if((UnityEngine.GameObject.Find("bin7").transform.position.x <= -2.919834)) {
-				if((UnityEngine.GameObject.Find("bin7").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin7").transform.position.y < 0.1173177) && this.isbin7 == false)) {
+		if((GameObject.Find("bin7").transform.position.x >= -3.119834)) {
+			if((GameObject.Find("bin7").transform.position.x <= -2.919834)) {
+				if((GameObject.Find("bin7").transform.position.y > -1.2826823)) {
+					if(((GameObject.Find("bin7").transform.position.y < 0.1173177) && this.isbin7 == false)) {
 						this.bin();
-						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin7").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin7"), iTween.Hash("x", 1, "y", 1));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin7"), iTween.Hash("y", -1.93554, "speed", 5f));
+						Object.Destroy(GameObject.Find("bin7").GetComponent<DragSpa>());
+						iTween.PunchScale(GameObject.Find("bin7"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(GameObject.Find("bin7"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
-						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+						GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin7 = true;
 					}
 				}
 			}
 		}
-		if((UnityEngine.GameObject.Find("bin8").transform.position.x >= -3.119834)) {
-			if((UnityEngine.GameObject.Find("bin8").transform.position.x <= -2.919834)) {
-				if((UnityEngine.GameObject.Find("bin8").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin8").transform.position.y < 0.1173177) && this.isbin8 == false)) {
+		if((GameObject.Find("bin8").transform.position.x >= -3.119834)) {
+			if((GameObject.Find("bin8").transform.position.x <= -2.919834)) {
+				if((GameObject.Find("bin8").transform.position.y > -1.2826823)) {
+					if(((GameObject.Find("bin8").transform.position.y < 0.1173177) && this.isbin8 == false)) {
 						this.bin();
-						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin8").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin8"), iTween.Hash("x", 1, "y", 1));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin8"), iTween.Hash("y", -1.93554, "speed", 5f));
+						Object.Destroy(GameObject.Find("bin8").GetComponent<DragSpa>());
+						iTween.PunchScale(GameObject.Find("bin8"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(GameObject.Find("bin8"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
-						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+						GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin8 = true;
 					}
 				}
 			}
 		}
-		if((UnityEngine.GameObject.Find("bin9").transform.position.x >= -3.119834)) {
-			if((UnityEngine.GameObject.Find("bin9").transform.position.x <= -2.919834)) {
-				if((UnityEngine.GameObject.Find("bin9").transform.position.y > -1.2826823)) {
-					if(((UnityEngine.GameObject.Find("bin9").transform.position.y < 0.1173177) && this.isbin9 == false)) {
+		if((GameObject.Find("bin9").transform.position.x >= -3.119834)) {
+			if((GameObject.Find("bin9").transform.position.x <= -2.919834)) {
+				if((GameObject.Find("bin9").transform.position.y > -1.2826823)) {
+					if(((GameObject.Find("bin9").transform.position.y < 0.1173177) && this.isbin9 == false)) {
 						this.bin();
-						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin9").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin9"), iTween.Hash("x", 1, "y", 1));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin9"), iTween.Hash("y", -1.93554, "speed", 5f));
+						Object.Destroy(GameObject.Find("bin9").GetComponent<DragSpa>());
+						iTween.PunchScale(GameObject.Find("bin9"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(GameObject.Find("bin9"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
-						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+						GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin9 = true;
 					}
 				}
 			}
 		}
-		if((UnityEngine.GameObject.Find("bin10").transform.position.x >= -3.119834)) {
-			if((UnityEngine.GameObject.Find("bin10").transform.position.x <= -2.919834)) {
-				if((UnityEngine.GameObject.Find("bin10").transform.position.y > -1.2826823)) {
+		if((GameObject.Find("bin10").transform.position.x >= -3.119834)) {
+			if((GameObject.Find("bin10").transform.position.x <= -2.919834)) {
+				if((GameObject.Find("bin10").transform.position.y > -1.2826823)) {
 					// bin10 goes back to the short catch box used by bins 1 to 4.
-					if(((UnityEngine.GameObject.Find("bin10").transform.position.y < -0.2826823) && this.isbin10 == false)) {
+					if(((GameObject.Find("bin10").transform.position.y < -0.2826823) && this.isbin10 == false)) {
 						this.bin();
-						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin10").GetComponent<DragSpa>());
-						iTween.PunchScale(UnityEngine.GameObject.Find("bin10"), iTween.Hash("x", 1, "y", 1));
-						iTween.MoveTo(UnityEngine.GameObject.Find("bin10"), iTween.Hash("y", -1.93554, "speed", 5f));
+						Object.Destroy(GameObject.Find("bin10").GetComponent<DragSpa>());
+						iTween.PunchScale(GameObject.Find("bin10"), iTween.Hash("x", 1, "y", 1));
+						iTween.MoveTo(GameObject.Find("bin10"), iTween.Hash("y", -1.93554, "speed", 5f));
 						this.things_bin = this.things_bin - 1;
-						UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+						GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 						this.isbin10 = true;
 					}
 				}
@@ -482,8 +484,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 		// -3.18, the counter switches to the litter count, and every piece of litter gets a fresh
 		// DragSpa so it can be carried.
 		if((this.things_tap == 0)) {
-			iTween.MoveTo(UnityEngine.GameObject.Find("bin_outer"), iTween.Hash("x", -3.18, "speed", 5f));
-			UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
+			iTween.MoveTo(GameObject.Find("bin_outer"), iTween.Hash("x", -3.18, "speed", 5f));
+			GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_bin;
 			// All ten flags are cleared so that no litter counts as binned before it is dragged.
 			this.isbin1 = false;
 			this.isbin2 = false;
@@ -495,16 +497,16 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 			this.isbin8 = false;
 			this.isbin9 = false;
 			this.isbin10 = false;
-			UnityEngine.GameObject.Find("bin1").AddComponent<DragSpa>();
-			UnityEngine.GameObject.Find("bin2").AddComponent<DragSpa>();
-			UnityEngine.GameObject.Find("bin3").AddComponent<DragSpa>();
-			UnityEngine.GameObject.Find("bin4").AddComponent<DragSpa>();
-			UnityEngine.GameObject.Find("bin5").AddComponent<DragSpa>();
-			UnityEngine.GameObject.Find("bin6").AddComponent<DragSpa>();
-			UnityEngine.GameObject.Find("bin7").AddComponent<DragSpa>();
-			UnityEngine.GameObject.Find("bin8").AddComponent<DragSpa>();
-			UnityEngine.GameObject.Find("bin9").AddComponent<DragSpa>();
-			UnityEngine.GameObject.Find("bin10").AddComponent<DragSpa>();
+			GameObject.Find("bin1").AddComponent<DragSpa>();
+			GameObject.Find("bin2").AddComponent<DragSpa>();
+			GameObject.Find("bin3").AddComponent<DragSpa>();
+			GameObject.Find("bin4").AddComponent<DragSpa>();
+			GameObject.Find("bin5").AddComponent<DragSpa>();
+			GameObject.Find("bin6").AddComponent<DragSpa>();
+			GameObject.Find("bin7").AddComponent<DragSpa>();
+			GameObject.Find("bin8").AddComponent<DragSpa>();
+			GameObject.Find("bin9").AddComponent<DragSpa>();
+			GameObject.Find("bin10").AddComponent<DragSpa>();
 			// Setting the counter to 100 moves it off zero so this block does not run again. No
 			// tap handler can reach it after this, because every tappable item has already lost
 			// its button and collider.
@@ -516,236 +518,236 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	/// twice, plays feedback, and lowers the tap counter by one.
 	/// </summary>
 	private void chair1() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("chair1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chair1"), iTween.Hash("x", 1, "y", 1));
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("chair1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("chair1"), iTween.Hash("x", 1, "y", 1));
 		// Removing both the button and the collider is what makes each item count exactly once
 		// toward the thirteen.
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair1").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair1").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("spark_chair1").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_chair1").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_chair1").GetComponent<UnityEngine.ParticleSystem>().Play();
+		Object.Destroy(GameObject.Find("chair1").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chair1").GetComponent<BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("spark_chair1").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_chair1").renderer.sortingOrder = 100;
+		GameObject.Find("spark_chair1").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	private void chair2() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("chair2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chair2"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair2").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair2").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("spark_chair2").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_chair2").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_chair2").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("chair2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("chair2"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("chair2").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chair2").GetComponent<BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("spark_chair2").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_chair2").renderer.sortingOrder = 100;
+		GameObject.Find("spark_chair2").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	private void chair3() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("chair3"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chair3"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair3").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair3").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("spark_chair3").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_chair3").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_chair3").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("chair3"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("chair3"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("chair3").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chair3").GetComponent<BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("spark_chair3").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_chair3").renderer.sortingOrder = 100;
+		GameObject.Find("spark_chair3").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	private void chair4() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("chair4"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chair4"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair4").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair4").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("spark_chair4").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_chair4").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_chair4").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("chair4"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("chair4"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("chair4").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chair4").GetComponent<BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("spark_chair4").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_chair4").renderer.sortingOrder = 100;
+		GameObject.Find("spark_chair4").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	private void lamp1() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("lamp1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("lamp1"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("lamp1").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("lamp1").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("spark_lamp1").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_lamp1").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_lamp1").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("lamp1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("lamp1"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("lamp1").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("lamp1").GetComponent<BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("spark_lamp1").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_lamp1").renderer.sortingOrder = 100;
+		GameObject.Find("spark_lamp1").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	private void lamp2() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("lamp2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("lamp2"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("lamp2").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("lamp2").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("spark_lamp2").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_lamp2").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_lamp2").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("lamp2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("lamp2"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("lamp2").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("lamp2").GetComponent<BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("spark_lamp2").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_lamp2").renderer.sortingOrder = 100;
+		GameObject.Find("spark_lamp2").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	/// <summary>
 	/// The cups have no spark emitter; they only get the sound, the rotation and the punch.
 	/// </summary>
 	private void cup1() {
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("cup1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("cup1"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("cup1").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("cup1").GetComponent<UnityEngine.BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("cup1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("cup1"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("cup1").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("cup1").GetComponent<BoxCollider>());
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	private void cup2() {
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("cup2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("cup2"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("cup2").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("cup2").GetComponent<UnityEngine.BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("cup2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("cup2"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("cup2").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("cup2").GetComponent<BoxCollider>());
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	private void frame1() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("frame1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("frame1"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame1").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame1").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("spark_frame1").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_frame1").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_frame1").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("frame1"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("frame1"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("frame1").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("frame1").GetComponent<BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("spark_frame1").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_frame1").renderer.sortingOrder = 100;
+		GameObject.Find("spark_frame1").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	private void frame2() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("frame2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("frame2"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame2").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame2").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("spark_frame2").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_frame2").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_frame2").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("frame2"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("frame2"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("frame2").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("frame2").GetComponent<BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("spark_frame2").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_frame2").renderer.sortingOrder = 100;
+		GameObject.Find("spark_frame2").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	private void frame3() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		iTween.RotateTo(UnityEngine.GameObject.Find("frame3"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
-		iTween.PunchScale(UnityEngine.GameObject.Find("frame3"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame3").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame3").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("spark_frame3").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_frame3").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_frame3").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		iTween.RotateTo(GameObject.Find("frame3"), iTween.Hash("z", 0, "time", 0.1f, "easeType", iTween.EaseType.linear));
+		iTween.PunchScale(GameObject.Find("frame3"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("frame3").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("frame3").GetComponent<BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("spark_frame3").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_frame3").renderer.sortingOrder = 100;
+		GameObject.Find("spark_frame3").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	/// <summary>
 	/// The chandeliers are fixed by swapping to another sprite in the same collection, not by
 	/// rotating. The sprite name must exist in that collection, or the lookup will not find it.
 	/// </summary>
 	private void chandlier1() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		UnityEngine.GameObject.Find("chandlier1").GetComponent<tk2dSprite>().SetSprite(UnityEngine.GameObject.Find("chandlier1").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("Dinning_Screen_Setting7_7"));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chandlier1"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chandlier1").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chandlier1").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("spark_chandlier1").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_chandlier1").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_chandlier1").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		GameObject.Find("chandlier1").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("chandlier1").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("Dinning_Screen_Setting7_7"));
+		iTween.PunchScale(GameObject.Find("chandlier1"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("chandlier1").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chandlier1").GetComponent<BoxCollider>());
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("spark_chandlier1").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_chandlier1").renderer.sortingOrder = 100;
+		GameObject.Find("spark_chandlier1").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	private void chandlier2() {
-		UnityEngine.GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("chandlier2").GetComponent<tk2dSprite>().SetSprite(UnityEngine.GameObject.Find("chandlier2").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("Dinning_Screen_Setting7_7"));
-		iTween.PunchScale(UnityEngine.GameObject.Find("chandlier2"), iTween.Hash("x", 1, "y", 1));
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chandlier2").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chandlier2").GetComponent<UnityEngine.BoxCollider>());
-		UnityEngine.GameObject.Find("spark_chandlier2").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_chandlier2").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_chandlier2").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("indicator").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("chandlier2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("chandlier2").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("Dinning_Screen_Setting7_7"));
+		iTween.PunchScale(GameObject.Find("chandlier2"), iTween.Hash("x", 1, "y", 1));
+		Object.Destroy(GameObject.Find("chandlier2").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chandlier2").GetComponent<BoxCollider>());
+		GameObject.Find("spark_chandlier2").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_chandlier2").renderer.sortingOrder = 100;
+		GameObject.Find("spark_chandlier2").GetComponent<ParticleSystem>().Play();
 		this.things_tap = this.things_tap - 1;
-		UnityEngine.GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
+		GameObject.Find("things_tap").GetComponent<tk2dTextMesh>().text = string.Empty + this.things_tap;
 	}
 	/// <summary>
 	/// Feedback shared by all ten pieces of litter. It has no per-item state, so calling it again
 	/// simply restarts the sound and particles.
 	/// </summary>
 	private void bin() {
-		UnityEngine.GameObject.Find("sound_tap").audio.Play();
-		UnityEngine.GameObject.Find("spark_bin").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("spark_bin").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("spark_bin").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("sound_tap").audio.Play();
+		GameObject.Find("spark_bin").GetComponent<ParticleSystem>();
+		GameObject.Find("spark_bin").renderer.sortingOrder = 100;
+		GameObject.Find("spark_bin").GetComponent<ParticleSystem>().Play();
 	}
 	/// <summary>
 	/// The burst shown at the end of each cleaning stage. It uses the same sound as the tap
 	/// rewards.
 	/// </summary>
 	private void sparkles() {
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
-		UnityEngine.GameObject.Find("sparkles").GetComponent<UnityEngine.ParticleSystem>();
-		UnityEngine.GameObject.Find("sparkles").renderer.sortingOrder = 100;
-		UnityEngine.GameObject.Find("sparkles").GetComponent<UnityEngine.ParticleSystem>().Play();
+		GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("sparkles").GetComponent<ParticleSystem>();
+		GameObject.Find("sparkles").renderer.sortingOrder = 100;
+		GameObject.Find("sparkles").GetComponent<ParticleSystem>().Play();
 	}
 	/// <summary>
 	/// Leaves the scene for the finished view. Every drag and button component is removed first, so
 	/// nothing can change the room while it slides away.
 	/// </summary>
 	private void next() {
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin1").GetComponent<DragSpa>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin2").GetComponent<DragSpa>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin3").GetComponent<DragSpa>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin4").GetComponent<DragSpa>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin5").GetComponent<DragSpa>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin6").GetComponent<DragSpa>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin7").GetComponent<DragSpa>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin8").GetComponent<DragSpa>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin9").GetComponent<DragSpa>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("bin10").GetComponent<DragSpa>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair1").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair2").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair3").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chair4").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("lamp1").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("lamp2").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("cup1").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("cup2").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame1").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame2").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("frame3").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chandlier1").GetComponent<tk2dButton>());
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("chandlier2").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("bin1").GetComponent<DragSpa>());
+		Object.Destroy(GameObject.Find("bin2").GetComponent<DragSpa>());
+		Object.Destroy(GameObject.Find("bin3").GetComponent<DragSpa>());
+		Object.Destroy(GameObject.Find("bin4").GetComponent<DragSpa>());
+		Object.Destroy(GameObject.Find("bin5").GetComponent<DragSpa>());
+		Object.Destroy(GameObject.Find("bin6").GetComponent<DragSpa>());
+		Object.Destroy(GameObject.Find("bin7").GetComponent<DragSpa>());
+		Object.Destroy(GameObject.Find("bin8").GetComponent<DragSpa>());
+		Object.Destroy(GameObject.Find("bin9").GetComponent<DragSpa>());
+		Object.Destroy(GameObject.Find("bin10").GetComponent<DragSpa>());
+		Object.Destroy(GameObject.Find("chair1").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chair2").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chair3").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chair4").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("lamp1").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("lamp2").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("cup1").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("cup2").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("frame1").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("frame2").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("frame3").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chandlier1").GetComponent<tk2dButton>());
+		Object.Destroy(GameObject.Find("chandlier2").GetComponent<tk2dButton>());
 		this.playfinalSparkles();
-		UnityEngine.GameObject.Find("btnpress").audio.Play();
+		GameObject.Find("btnpress").audio.Play();
 		// iTween is given both speed and time here. Speed takes priority, so the frame moves at 8
 		// units per second.
-		iTween.MoveTo(UnityEngine.GameObject.Find("frame"), iTween.Hash("x", 0.58f, "speed", 8f, "time", 0.5f));
+		iTween.MoveTo(GameObject.Find("frame"), iTween.Hash("x", 0.58f, "speed", 8f, "time", 0.5f));
 		// This short 0.1 second tween exists for its completion callback. OnfinalComplete is sent
 		// to this object once the move ends.
-		iTween.MoveTo(UnityEngine.GameObject.Find("move"), iTween.Hash("y", -8f, "time", 0.1f, "easeType", iTween.EaseType.linear, "oncomplete", "OnfinalComplete", "oncompletetarget", this.transform.gameObject));
-		iTween.MoveTo(UnityEngine.GameObject.Find("btns"), iTween.Hash("y", -8f, "time", 0.5f, "easeType", iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("move"), iTween.Hash("y", -8f, "time", 0.1f, "easeType", iTween.EaseType.linear, "oncomplete", "OnfinalComplete", "oncompletetarget", this.transform.gameObject));
+		iTween.MoveTo(GameObject.Find("btns"), iTween.Hash("y", -8f, "time", 0.5f, "easeType", iTween.EaseType.linear));
 		// The sharing buttons slide in to x -4.9 as the play buttons drop away.
-		iTween.MoveTo(UnityEngine.GameObject.Find("fb_btns"), iTween.Hash("x", -4.9, "speed", 5f));
+		iTween.MoveTo(GameObject.Find("fb_btns"), iTween.Hash("x", -4.9, "speed", 5f));
 	}
 	/// <summary>
 	/// Opens the screenshot panel. The play buttons are deactivated so they cannot be tapped
@@ -753,8 +755,8 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	/// </summary>
 	private void hint() {
 		GameManager.Instance.btns.SetActive(false);
-		UnityEngine.GameObject.Find("btnpress").audio.Play();
-		iTween.MoveTo(UnityEngine.GameObject.Find("screenshot"), iTween.Hash("x", -0.03, "speed", 5f));
+		GameObject.Find("btnpress").audio.Play();
+		iTween.MoveTo(GameObject.Find("screenshot"), iTween.Hash("x", -0.03, "speed", 5f));
 	}
 	/// <summary>
 	/// Closes the screenshot panel by moving it to x 10.003, off screen, and brings the buttons
@@ -762,18 +764,18 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	/// </summary>
 	private void cross() {
 		GameManager.Instance.btns.SetActive(true);
-		UnityEngine.GameObject.Find("btnpress").audio.Play();
-		iTween.MoveTo(UnityEngine.GameObject.Find("screenshot"), iTween.Hash("x", 10.003, "speed", 5f));
+		GameObject.Find("btnpress").audio.Play();
+		iTween.MoveTo(GameObject.Find("screenshot"), iTween.Hash("x", 10.003, "speed", 5f));
 	}
 	/// <summary>
 	/// Camera flash: a full white overlay for half a second, then capture. The capture is requested
 	/// only after the overlay is cleared, so the white frame does not appear in the photo.
 	/// </summary>
 	private System.Collections.IEnumerator White() {
-		UnityEngine.GameObject.Find("camera").audio.Play();
-		UnityEngine.GameObject.Find("white").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 1f);
-		yield return new UnityEngine.WaitForSeconds(0.5f);
-		UnityEngine.GameObject.Find("white").transform.GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
+		GameObject.Find("camera").audio.Play();
+		GameObject.Find("white").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
+		yield return new WaitForSeconds(0.5f);
+		GameObject.Find("white").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		FSCMainScript.Instance.CaptureButtonUp();
 	}
 	/// <summary>
@@ -791,15 +793,15 @@ public class DiningRoomScript : UnityEngine.MonoBehaviour {
 	/// Reloads scene 3, which resets every flag and fade in this script.
 	/// </summary>
 	private void restore() {
-		UnityEngine.GameObject.Find("btnpress").audio.Play();
-		UnityEngine.Application.LoadLevel(3);
+		GameObject.Find("btnpress").audio.Play();
+		Application.LoadLevel(3);
 	}
 	private void home() {
-		UnityEngine.GameObject.Find("btnpress").audio.Play();
-		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("in_game_sound"));
-		UnityEngine.Application.LoadLevel(0);
+		GameObject.Find("btnpress").audio.Play();
+		Object.Destroy(GameObject.Find("in_game_sound"));
+		Application.LoadLevel(0);
 	}
 	private void playfinalSparkles() {
-		UnityEngine.GameObject.Find("sound_sparkles").audio.Play();
+		GameObject.Find("sound_sparkles").audio.Play();
 	}
 }
