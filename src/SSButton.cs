@@ -53,7 +53,6 @@ public class SSButton : MonoBehaviour {
 		float y = Screen.height -  Camera.main.WorldToScreenPoint(transform.position).y - (Utils.getY(sprite.GetBounds().size.y*100)/2);
 		float width = Utils.getX(sprite.GetBounds().size.x*100);
 		float height = Utils.getY(sprite.GetBounds().size.y*100);
-		Rect rect =  new Rect(x, y, width , height);
-		return rect;
+		return new Rect(x, y, width , height);
 	}
 }

@@ -19,7 +19,6 @@ public class SplashScene : MonoBehaviour {
 		ChartboostSDK.Chartboost.cacheInterstitial(ChartboostSDK.CBLocation.Default);
 
 		int rating_dialog=PlayerPrefs.GetInt("rating_dialog",0);
-		int fb_dialog=PlayerPrefs.GetInt("fb_dialog",0);
 		rating_dialog +=1;
 		PlayerPrefs.SetInt("rating_dialog",rating_dialog);
 		PlayerPrefs.SetInt("play_count",3);

@@ -25,7 +25,7 @@ public class tk2dUIDemo5Controller : tk2dUIBaseDemoController
 			s1.spriteId = i;
 			s1.SortingOrder = sortOrder;
 			s1.SetSprite(s1.Collection.GetSpriteIdByName(gameObjName + i));
-			SSButton scipt=go1.AddComponent<SSButton>();
+			go1.AddComponent<SSButton>();
 			go1.transform.localScale = new Vector3(1f, 1f, 0.0f);
 			go1.transform.parent = autoScrollableArea.contentContainer.transform;
 			go1.transform.localPosition = new Vector3(start_Pos, -2f, 0.0f);
