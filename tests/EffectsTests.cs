@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Dragging, button effects and the music object (jobs 12 and 13).</summary>
+/// <summary>Dragging, button effects and the music object.</summary>
 public class EffectsTests
 {
 	static GameObject Add(string name, string script)

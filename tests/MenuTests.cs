@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Splash, main menu, character select, storyboard and store (jobs 1 to 4 and 11).</summary>
+/// <summary>Splash, main menu, character select, storyboard and store.</summary>
 public class MenuTests
 {
 	[Fact]

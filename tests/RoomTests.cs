@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The four rooms played to the end, the end of a room, the photo and the share (jobs 5 to 10).</summary>
+/// <summary>The four rooms played to the end, the end of a room, the photo and the share.</summary>
 public class RoomTests
 {
 	class Room
